@@ -2645,7 +2645,7 @@ namespace Catering
             long orderFileID;
             catering.GetEventIDAndOrderID(menuID, out eventID, out orderFileID);
             CateringPrinter printer = new CateringPrinter(orderFileID);
-            printer.print(eventMenu:eventID, doc:CateringPrinter.PrintDocType.printEventMenu);
+            printer.print(CateringPrinter.PrintDocType.printEventMenu, eventID);
         }
 
         private void buttonPrintItemQuantities_Click(object sender, EventArgs e)

@@ -4,11 +4,10 @@ using System.Drawing;
 using System.Drawing.Printing;
 using System.Windows.Forms;
 using System.Configuration;
-using MaterialConsumption;
+using ConsumedMaterial = Catering.MaterialConsumption.ConsumedMaterial;
 using System.Data;
 
 using Catering.Misc;
-using Catering.Data.Model;
 using Catering.Misc.BL;
 
 namespace Catering.Printing
