@@ -215,12 +215,23 @@ namespace Catering
         {
             Rectangle area = Screen.PrimaryScreen.WorkingArea;
             f.Size = new Size(Math.Min(f.Width, area.Width), Math.Min(f.Height, area.Height));
+            CreateHandles(f);
         }
 
         public static void maximizeDialogSize(Form f)
         {
             f.StartPosition = FormStartPosition.Manual;
             f.Bounds = Screen.PrimaryScreen.WorkingArea;
+            CreateHandles(f);
+        }
+
+        // Under Mono a grid rebuilds its columns when its window is created, which drops the
+        // settings made after binding; so the windows are created before the dialog binds a grid.
+        static void CreateHandles(Control c)
+        {
+            IntPtr handle = c.Handle;
+            foreach (Control child in c.Controls)
+                CreateHandles(child);
         }
 
         // Read-only lists of whole rows, one selected at a time.

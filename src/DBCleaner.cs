@@ -320,6 +320,13 @@ namespace Catering
 			// The order's events, together with their menus and expenses, are removed before the
 			// order row itself.
 			ClearGivenOrderEventsRelatedData(orderID);
+			// Its payments and expenses go too, so no row is left naming the order.
+			foreach (System.Data.DataRow row in catering.payments.Select(string.Format("OrderID={0}", orderID)))
+				row.Delete();
+			catering.paymentsAdapt.Update(catering.payments);
+			foreach (System.Data.DataRow row in catering.ordersMiscExpenses.Select(string.Format("OrderID={0}", orderID)))
+				row.Delete();
+			catering.ordersMiscExpensesAdapt.Update(catering.ordersMiscExpenses);
 			CateringDataSet.OrdersRow orderRow = catering.orders.FindByOrderID(orderID);
 			orderRow.Delete();
 			catering.ordersAdapt.Update(catering.orders);

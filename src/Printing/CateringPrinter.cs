@@ -83,6 +83,13 @@ namespace Catering.Printing
         static int x_PaymentDate = 50;
         static int x_PaymentDesc = 200;
         static int x_PaymentAmount = 450;
+
+        /*
+         * Members to store the column offsets for orders list printout
+         * */
+        static int x_OrderCustomer = 150;
+        static int x_OrderType = 300;
+        static int x_OrderPlace = 410;
         private object source;
         private bool freshJob;
 
@@ -1393,7 +1400,32 @@ namespace Catering.Printing
          */
         private void pdoc_OrdersList(object sender, PrintPageEventArgs e)
         {
+            Graphics graphics = e.Graphics;
+            int yPos = startY;
 
+            DrawHeader(graphics, startX, ref yPos);
+            Font printFont = GetPrintFont(10, FontStyle.Bold);
+            graphics.DrawString("Start Date", printFont, new SolidBrush(Color.Black), x_Date, yPos);
+            graphics.DrawString("Customer", printFont, new SolidBrush(Color.Black), x_OrderCustomer, yPos);
+            graphics.DrawString("Order Type", printFont, new SolidBrush(Color.Black), x_OrderType, yPos);
+            graphics.DrawString("Place", printFont, new SolidBrush(Color.Black), x_OrderPlace, yPos);
+            DrawRightJustifiedString(graphics, "Total Cost", x_EventCost, yPos, printFont, Color.Black, 80);
+            yPos += lineStepSz;
+            DrawLine(graphics, startX, ref yPos);
+
+            // One line per order, by start date.
+            printFont = GetPrintFont();
+            foreach (DataRowView order in new DataView(catering.orders, "", "StartDate asc", DataViewRowState.CurrentRows))
+            {
+                CateringDataSet.OrdersRow row = (CateringDataSet.OrdersRow)order.Row;
+                CateringDataSet.CustomersRow customer = catering.customers.FindByCustomerID(row.CustomerID);
+                graphics.DrawString(row.StartDate.ToString("dd-MMM-yyyy"), printFont, new SolidBrush(Color.Black), x_Date, yPos);
+                graphics.DrawString(customer.FirstName + " " + customer.LastName, printFont, new SolidBrush(Color.Black), x_OrderCustomer, yPos);
+                graphics.DrawString(row.OrderType.Convert(), printFont, new SolidBrush(Color.Black), x_OrderType, yPos);
+                graphics.DrawString(row.Place, printFont, new SolidBrush(Color.Black), x_OrderPlace, yPos);
+                DrawRightJustifiedString(graphics, catering.GetOrderCost(row.OrderID).ToString("0.00"), x_EventCost, yPos, printFont, Color.Black, 80);
+                yPos += lineStepSz;
+            }
         }
 
 
