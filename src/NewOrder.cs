@@ -12,7 +12,8 @@ namespace Catering
         {
             InitializeComponent();
             foreach (CateringDataSet.OrderTypesRow row in catering.orderTypes.Rows)
-                comboBoxOrderType.Items.Add(row.OrderType);
+                if (!row.IsNull("OrderType"))
+                    comboBoxOrderType.Items.Add(row.OrderType);
             if (comboBoxOrderType.Items.Count > 0)
                 comboBoxOrderType.SelectedIndex = 0;
         }
