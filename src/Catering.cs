@@ -252,10 +252,14 @@ namespace Catering
             g.ColumnHeadersDefaultCellStyle.Font = new Font(g.Font, FontStyle.Bold);
         }
 
-        // The first cell of a visible column, in display order, or null.
+        // The first cell of a visible column, in display order, or null. Mono's
+        // Columns.GetFirstColumn finds no column, so the columns are searched here.
         public static DataGridViewCell GetFirstVisibleCell(DataGridViewRow r)
         {
-            DataGridViewColumn column = r.DataGridView.Columns.GetFirstColumn(DataGridViewElementStates.Visible);
+            DataGridViewColumn column = null;
+            foreach (DataGridViewColumn c in r.DataGridView.Columns)
+                if (c.Visible && (column == null || c.DisplayIndex < column.DisplayIndex))
+                    column = c;
             return (column == null) ? null : r.Cells[column.Index];
         }
 
@@ -529,12 +533,14 @@ namespace Catering
 
         /// <summary>
         /// ProfitMargin as a percentage of the cost when ProfitMarginType is "percent", else as an
-        /// amount; rounded to a whole number. Read from the configuration on each call.
+        /// amount; rounded to a whole number. Read from the configuration file on each call: under
+        /// Mono AppSettings keep the values of the start, and RateOptions saves new ones.
         /// </summary>
         public static long GetMarginValue(double menuCost)
         {
-            double margin = double.Parse(ConfigurationManager.AppSettings["ProfitMargin"]);
-            if (ConfigurationManager.AppSettings["ProfitMarginType"] == "percent")
+            KeyValueConfigurationCollection settings = ConfigurationManager.OpenExeConfiguration(ConfigurationUserLevel.None).AppSettings.Settings;
+            double margin = double.Parse(settings["ProfitMargin"].Value);
+            if (settings["ProfitMarginType"]?.Value == "percent")
                 margin = menuCost * margin / 100;
             return (long)Math.Round(margin);
         }

@@ -94,7 +94,7 @@ namespace Catering
 
             foreach (CateringDataSet.ItemsBaseTypesRow row in catering.itemsBaseTypes.Rows)
             {
-                if (this.comboBoxItemBaseType.FindString(row.BaseType) == -1) // ensures no duplication
+                if (this.comboBoxItemBaseType.FindStringExact(row.BaseType) == -1) // ensures no duplication
                     this.comboBoxItemBaseType.Items.Add(row.BaseType);
             }
             this.comboBoxItemBaseType.Sorted = true;

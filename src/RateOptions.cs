@@ -531,12 +531,15 @@ namespace Catering
             // The setting must parse as a decimal and lie within the control's range. No Minimum
             // or Maximum is set, so the range is the default 0 to 100, and the setter throws
             // outside it.
-            numericUpDownProfitMargin.Value = decimal.Parse(ConfigurationManager.AppSettings["ProfitMargin"]);
+            // The file is read, as catering.GetMarginValue does, so a margin saved earlier in this
+            // run shows under Mono too.
+            KeyValueConfigurationCollection settings = ConfigurationManager.OpenExeConfiguration(ConfigurationUserLevel.None).AppSettings.Settings;
+            numericUpDownProfitMargin.Value = decimal.Parse(settings["ProfitMargin"].Value);
             // This copy of the loaded margin is what unsavedValuesExit compares against.
             backup_ProfitMargin = numericUpDownProfitMargin.Value;
 
             // Any other value, including a missing key, selects value mode.
-            if (ConfigurationManager.AppSettings["ProfitMarginType"] == "percent")
+            if (settings["ProfitMarginType"]?.Value == "percent")
             {
                 radioButtonProfitMarginPercent.Checked = true;
             }
