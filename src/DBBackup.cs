@@ -81,7 +81,7 @@ namespace Catering
             return true;
         }
 
-        private static void BackupDataTables(string backupDir, bool onlyRegionalData)
+        internal static void BackupDataTables(string backupDir, bool onlyRegionalData)
         {
             // Version.txt is written before any table, recording the program version the tables
             // came from.

@@ -21,7 +21,7 @@ namespace Catering
 		{
 			string backupDir = ConfigurationManager.AppSettings["BackupDir"];
 
-			string defaultbackup = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData);
+			string defaultbackup = Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData);
 			defaultbackup = defaultbackup + "\\" + backupDir;
 
 			using (OpenFileDialog openDialog = new OpenFileDialog())
@@ -71,9 +71,8 @@ namespace Catering
 
 			string fileName = backupDir + "\\" + "Version.txt";
 			// The reader is never disposed, so Version.txt stays open until the reader is
-			// collected. A missing file throws before any table is read.
-			StreamReader reader = new StreamReader(fileName);
-			string dbVersion = reader.ReadLine();
+			// collected. A missing file gives no version, which is refused below.
+			string dbVersion = File.Exists(fileName) ? new StreamReader(fileName).ReadLine() : null;
 
 			// An incompatible version returns before any table is loaded. The database has already
 			// been cleared by this point and stays empty.
