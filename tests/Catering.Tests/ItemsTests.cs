@@ -16,8 +16,12 @@ namespace Catering.Tests
         {
             CateringDataSet.ItemsRow item = catering.items.NewItemsRow();
             item.ItemName = "Item " + Guid.NewGuid().ToString("N");
+            item.ItemTypeID = Items.AddToItemTypes(catering.strDefaultItemType);
+            item.ItemBaseTypeID = Items.AddToItemsBaseTypes(catering.strDefaultItemBaseType);
             item.UnitID = catering.GetUnitID("KILOGRAM");
             item.Quantity = 1;
+            item.MarketRate = 0;
+            item.ConsumptionPerCapita = 100;
             item.SpecifiedRate = specifiedRate;
             item.CalculatedRate = calculatedRate;
             item.MakingCost = makingCost;
