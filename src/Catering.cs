@@ -249,6 +249,7 @@ namespace Catering
         {
             g.BackgroundColor = Color.White;
             g.AlternatingRowsDefaultCellStyle.BackColor = Color.AliceBlue;
+            g.AlternatingRowsDefaultCellStyle.ForeColor = Color.Black;
             g.ColumnHeadersDefaultCellStyle.Font = new Font(g.Font, FontStyle.Bold);
         }
 

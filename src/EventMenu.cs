@@ -493,10 +493,17 @@ namespace Catering
         private void Manage_dataGridViewItemsList()
         {
             attachItemsMiniViewTodgvItemsList();
+            ManageItemsListColumns();
+        }
+
+        // Under Mono the grid makes its columns anew on every binding, so this follows each one.
+        private void ManageItemsListColumns()
+        {
             dataGridViewItemsList.Columns[0].Visible = false;
             dataGridViewItemsList.Columns[1].HeaderText = "Item Name";
             dataGridViewItemsList.Columns[2].Visible = false;
             dataGridViewItemsList.Columns[3].HeaderText = "Item Type";
+            dataGridViewItemsList.PerformLayout();
         }
 
         private void attachItemsMiniViewTodgvItemsList()
@@ -1688,8 +1695,9 @@ namespace Catering
             dataGridViewEventMenu["itemBaseType", row].Value = itemInfo.itemBaseType;
             dataGridViewEventMenu["unitName", row].Value = itemInfo.unitName;
             dataGridViewEventMenu["rate", row].Value = itemInfo.rate;
-            dataGridViewEventMenu["flags", row].Value = itemInfo.Flags;
+            dataGridViewEventMenu["Flags", row].Value = itemInfo.Flags;
             dataGridViewEventMenu["MarketRate", row].Value = itemInfo.MarketRate;
+            dataGridViewEventMenu["ConsumptionWeightage", row].Value = itemInfo.ConsumptionWeightage;
             RefreshDisplayedInformation(menuItemInfoList,true);
         }
 
@@ -1714,6 +1722,7 @@ namespace Catering
             menuItemInfo.unitName = unitName;
             menuItemInfo.Flags = itemRows[0].Flags;
             menuItemInfo.MarketRate = itemRows[0].MarketRate;
+            menuItemInfo.ConsumptionWeightage = itemRows[0].ConsumptionPerCapita;
 
             return menuItemInfo;
         }
@@ -1765,37 +1774,6 @@ namespace Catering
                     this.buttonPasteMenu.Enabled = true;
                 }
             }
-
-            this.dataGridViewEventMenu.Columns["menuItemName"].HeaderText = "Item Name";
-            this.dataGridViewEventMenu.Columns["itemType"].HeaderText = "Item Sub-Type";
-            this.dataGridViewEventMenu.Columns["itemBaseType"].HeaderText = "Item Type";
-            this.dataGridViewEventMenu.Columns["subMenuType"].HeaderText = "Sub-Menu Type";
-            this.dataGridViewEventMenu.Columns["calculatedQuantity"].HeaderText = "Calculated Quantity";
-            this.dataGridViewEventMenu.Columns["specifiedQuantity"].HeaderText = "Specified Quantity";
-            this.dataGridViewEventMenu.Columns["unitName"].HeaderText = "Unit";
-            this.dataGridViewEventMenu.Columns["rate"].HeaderText = "Rate";
-            this.dataGridViewEventMenu.Columns["cost"].HeaderText = "Cost";
-
-            this.dataGridViewEventMenu.Columns["menuItemName"].FillWeight = 110;
-            this.dataGridViewEventMenu.Columns["specifiedQuantity"].FillWeight = 75;
-            this.dataGridViewEventMenu.Columns["specifiedQuantity"].DefaultCellStyle.Format = "F";
-            this.dataGridViewEventMenu.Columns["specifiedQuantity"].DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
-            this.dataGridViewEventMenu.Columns["calculatedQuantity"].FillWeight = 75;
-            this.dataGridViewEventMenu.Columns["calculatedQuantity"].DefaultCellStyle.Format = "F";
-            this.dataGridViewEventMenu.Columns["calculatedQuantity"].DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
-            this.dataGridViewEventMenu.Columns["unitName"].FillWeight = 75;
-            this.dataGridViewEventMenu.Columns["rate"].DefaultCellStyle.Format = "F";
-            this.dataGridViewEventMenu.Columns["rate"].DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
-            this.dataGridViewEventMenu.Columns["rate"].FillWeight = 75;
-            this.dataGridViewEventMenu.Columns["cost"].FillWeight = 75;
-            this.dataGridViewEventMenu.Columns["cost"].DefaultCellStyle.Format = "F";
-            this.dataGridViewEventMenu.Columns["cost"].DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
-
-            this.dataGridViewEventMenu.Columns["flags"].Visible = false;
-            this.dataGridViewEventMenu.Columns["MarketRate"].Visible = false;
-            this.dataGridViewEventMenu.Columns["ConsumptionWeightage"].Visible = false;
-
-            ShowHideColumns(false);
         }
 
         /// <summary>
@@ -1809,7 +1787,7 @@ namespace Catering
                 comboBoxItemTypes.Items.Add(catering.strAllItemTypes);
                 foreach (CateringDataSet.ItemTypesRow row in catering.itemTypes.Rows)
                 {
-                    if (comboBoxItemTypes.FindString(row.ItemType) == -1)
+                    if (comboBoxItemTypes.FindStringExact(row.ItemType) == -1)
                     {
                         comboBoxItemTypes.Items.Add(row.ItemType);
                     }
@@ -1821,7 +1799,7 @@ namespace Catering
                 comboBoxItemTypes.Items.Add(catering.strAllItemBaseTypes);
                 foreach (CateringDataSet.ItemsBaseTypesRow row in catering.itemsBaseTypes.Rows)
                 {
-                    if (comboBoxItemTypes.FindString(row.BaseType) == -1)
+                    if (comboBoxItemTypes.FindStringExact(row.BaseType) == -1)
                     {
                         comboBoxItemTypes.Items.Add(row.BaseType);
                     }
@@ -1851,6 +1829,7 @@ namespace Catering
             }
             filteredItems.Sort = "BaseType asc, ItemName asc";
             dataGridViewItemsList.DataSource = filteredItems;
+            ManageItemsListColumns();
             HighlightIncludedItems();
             dataGridViewItemsList.Focus();
             clearItemSearchBar();
@@ -1874,7 +1853,7 @@ namespace Catering
             {
                 AddItemToMenuItemInfoList(eventMenuItemInfoList, guests, menuItem);
             }
-            CalculateItemQuantities(menuItemInfoList, GetEventGuests());
+            CalculateItemQuantities(eventMenuItemInfoList, GetEventGuests());
             UpdateDisplayedMenuCost();
         }
 
@@ -2074,15 +2053,55 @@ namespace Catering
 
             bindingSouce.DataSource = menu;
             dataGridViewEventMenu.DataSource = bindingSouce;
+            ManageEventMenuColumns();
             dataGridViewEventMenu.ClearSelection();
             HighlightItemsBasedOnProperties();
             HighlightEditableColumns();
         }
 
+        /// <summary>
+        /// Under Mono the grid makes its columns anew on every binding, so their settings follow
+        /// each one; the detailed view stays as it was.
+        /// </summary>
+        private void ManageEventMenuColumns()
+        {
+            this.dataGridViewEventMenu.Columns["menuItemName"].HeaderText = "Item Name";
+            this.dataGridViewEventMenu.Columns["itemType"].HeaderText = "Item Sub-Type";
+            this.dataGridViewEventMenu.Columns["itemBaseType"].HeaderText = "Item Type";
+            this.dataGridViewEventMenu.Columns["subMenuType"].HeaderText = "Sub-Menu Type";
+            this.dataGridViewEventMenu.Columns["calculatedQuantity"].HeaderText = "Calculated Quantity";
+            this.dataGridViewEventMenu.Columns["specifiedQuantity"].HeaderText = "Specified Quantity";
+            this.dataGridViewEventMenu.Columns["unitName"].HeaderText = "Unit";
+            this.dataGridViewEventMenu.Columns["rate"].HeaderText = "Rate";
+            this.dataGridViewEventMenu.Columns["cost"].HeaderText = "Cost";
+
+            this.dataGridViewEventMenu.Columns["menuItemName"].FillWeight = 110;
+            this.dataGridViewEventMenu.Columns["specifiedQuantity"].FillWeight = 75;
+            this.dataGridViewEventMenu.Columns["specifiedQuantity"].DefaultCellStyle.Format = "F";
+            this.dataGridViewEventMenu.Columns["specifiedQuantity"].DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
+            this.dataGridViewEventMenu.Columns["calculatedQuantity"].FillWeight = 75;
+            this.dataGridViewEventMenu.Columns["calculatedQuantity"].DefaultCellStyle.Format = "F";
+            this.dataGridViewEventMenu.Columns["calculatedQuantity"].DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
+            this.dataGridViewEventMenu.Columns["unitName"].FillWeight = 75;
+            this.dataGridViewEventMenu.Columns["rate"].DefaultCellStyle.Format = "F";
+            this.dataGridViewEventMenu.Columns["rate"].DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
+            this.dataGridViewEventMenu.Columns["rate"].FillWeight = 75;
+            this.dataGridViewEventMenu.Columns["cost"].FillWeight = 75;
+            this.dataGridViewEventMenu.Columns["cost"].DefaultCellStyle.Format = "F";
+            this.dataGridViewEventMenu.Columns["cost"].DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
+
+            this.dataGridViewEventMenu.Columns["Flags"].Visible = false;
+            this.dataGridViewEventMenu.Columns["MarketRate"].Visible = false;
+            this.dataGridViewEventMenu.Columns["ConsumptionWeightage"].Visible = false;
+
+            ShowHideColumns(splitContainer1.Panel1Collapsed);
+            dataGridViewEventMenu.PerformLayout();
+        }
+
         private void HighlightEditableColumns()
         {
             dataGridViewEventMenu.Columns["specifiedQuantity"].DefaultCellStyle.BackColor = Color.Yellow;
-            dataGridViewEventMenu.Columns["SubMenuType"].DefaultCellStyle.BackColor = Color.LightGreen;
+            dataGridViewEventMenu.Columns["subMenuType"].DefaultCellStyle.BackColor = Color.LightGreen;
             dataGridViewEventMenu.Columns["menuItemName"].DefaultCellStyle.BackColor = Color.GreenYellow;
         }
 
@@ -2199,6 +2218,7 @@ namespace Catering
 
         private void contextMenuStripSubMenuTypes_ItemClicked(object sender, ToolStripItemClickedEventArgs e)
         {
+            contextMenuStripSubMenuTypes.Close();
             string itemName = e.ClickedItem.Text;
             if (itemName == catering.strNewSubMenuItem)
             {
@@ -2913,6 +2933,7 @@ namespace Catering
             // shows every item.
             items.RowFilter = "ItemName LIKE '" + EscapeLikeValue(textBoxItemSearch.Text) + "*'";
             dataGridViewItemsList.DataSource = items;
+            ManageItemsListColumns();
             HighlightIncludedItems();
         }
 

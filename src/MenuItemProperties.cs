@@ -1,3 +1,4 @@
+using System;
 using System.Windows.Forms;
 
 namespace Catering
@@ -18,8 +19,48 @@ namespace Catering
         public const long MarketRateUnitRatePerPlate = 32;
         public const long DontPrintInMenu = 64;
 
+        private EventMenuItemInfo info;
+        private long guests;
+
+        /// <summary>
+        /// Edits the menu line it is given: its flags, market rate and consumption weightage.
+        /// </summary>
         public MenuItemProperties(EventMenuItemInfo info, long guests)
         {
+            InitializeComponent();
+            this.info = info;
+            this.guests = guests;
+            labelItemName.Text = info.menuItemName;
+            checkBoxMarkDifferently.Checked = MarkThisItemDifferently(info.Flags);
+            checkBoxReadyMade.Checked = WillBuyThisItemReadyMade(info.Flags);
+            checkBoxService.Checked = ItemWillBeUsedAsService(info.Flags);
+            checkBoxDontPrint.Checked = DontPrintThisItemInMenu(info.Flags);
+            radioButtonInherited.Checked = MarketRateUnitIsInherited(info.Flags);
+            radioButtonAbsoluteValue.Checked = MarketRateUnitIsAbsoluteValue(info.Flags);
+            radioButtonRatePerPlate.Checked = MarketRateUnitIsRatePerPlate(info.Flags);
+            numericUpDownMarketRate.Value = (decimal)info.MarketRate;
+            numericUpDownConsumptionWeightage.Value = (decimal)info.ConsumptionWeightage;
+        }
+
+        /// <summary>
+        /// Bits this dialog does not show, such as part of every menu, are kept. The cost follows
+        /// the new flags and market rate.
+        /// </summary>
+        private void buttonOK_Click(object sender, EventArgs e)
+        {
+            long flags = info.Flags & ~(MarkDifferently | BuyReadyMade | UsedAsService | MarketRateUnitMask | DontPrintInMenu);
+            if (checkBoxMarkDifferently.Checked) flags |= MarkDifferently;
+            if (checkBoxReadyMade.Checked) flags |= BuyReadyMade;
+            if (checkBoxService.Checked) flags |= UsedAsService;
+            if (checkBoxDontPrint.Checked) flags |= DontPrintInMenu;
+            if (radioButtonAbsoluteValue.Checked) flags |= MarketRateUnitAbsoluteValue;
+            if (radioButtonRatePerPlate.Checked) flags |= MarketRateUnitRatePerPlate;
+            info.Flags = flags;
+            info.MarketRate = (double)numericUpDownMarketRate.Value;
+            info.ConsumptionWeightage = (double)numericUpDownConsumptionWeightage.Value;
+            info.UpdateAccordingToFlags(guests);
+            DialogResult = DialogResult.OK;
+            Close();
         }
 
         public static bool WillBuyThisItemReadyMade(long flags)
