@@ -1698,6 +1698,7 @@ namespace Catering
             dataGridViewEventMenu["Flags", row].Value = itemInfo.Flags;
             dataGridViewEventMenu["MarketRate", row].Value = itemInfo.MarketRate;
             dataGridViewEventMenu["ConsumptionWeightage", row].Value = itemInfo.ConsumptionWeightage;
+            UpdateMenuItemsCost(newItemName);
             RefreshDisplayedInformation(menuItemInfoList,true);
         }
 
@@ -2035,12 +2036,13 @@ namespace Catering
         {
             // The count is taken up front and SelectedRows[0] is removed each time, because the
             // selection shrinks as rows go. The rows are bound to menuItemInfoList through the
-            // BindingSource set in RefreshEventMenuView.
+            // BindingSource set in RefreshEventMenuView; the item is removed through it, as Mono
+            // takes a removed grid row out of the grid only.
             long numOfSelectedrows = dataGridViewEventMenu.SelectedRows.Count;
             long numOfDeletedRows = 0;
             while (numOfDeletedRows < numOfSelectedrows)
             {
-                dataGridViewEventMenu.Rows.RemoveAt(dataGridViewEventMenu.SelectedRows[0].Index);
+                ((BindingSource)dataGridViewEventMenu.DataSource).Remove(dataGridViewEventMenu.SelectedRows[0].DataBoundItem);
                 ++numOfDeletedRows;
             }
 

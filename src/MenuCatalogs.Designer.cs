@@ -41,6 +41,7 @@ namespace Catering
             // 
             // listBoxCatalogs
             // 
+            listBoxCatalogs.BackColor = System.Drawing.SystemColors.Window;
             listBoxCatalogs.Dock = System.Windows.Forms.DockStyle.Fill;
             listBoxCatalogs.Font = new System.Drawing.Font("Microsoft Sans Serif", 10F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             listBoxCatalogs.IntegralHeight = false;

@@ -41,6 +41,7 @@ namespace Catering
             // 
             // listBoxSubMenuTypes
             // 
+            listBoxSubMenuTypes.BackColor = System.Drawing.SystemColors.Window;
             listBoxSubMenuTypes.Dock = System.Windows.Forms.DockStyle.Fill;
             listBoxSubMenuTypes.Font = new System.Drawing.Font("Microsoft Sans Serif", 10F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             listBoxSubMenuTypes.IntegralHeight = false;
