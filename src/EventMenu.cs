@@ -496,7 +496,8 @@ namespace Catering
             ManageItemsListColumns();
         }
 
-        // Under Mono the grid makes its columns anew on every binding, so this follows each one.
+        // Under Mono the grid makes its columns anew on every binding, so this follows each one
+        // and a layout fills their widths.
         private void ManageItemsListColumns()
         {
             dataGridViewItemsList.Columns[0].Visible = false;
@@ -2063,7 +2064,7 @@ namespace Catering
 
         /// <summary>
         /// Under Mono the grid makes its columns anew on every binding, so their settings follow
-        /// each one; the detailed view stays as it was.
+        /// each one, and a layout fills their widths; the detailed view stays as it was.
         /// </summary>
         private void ManageEventMenuColumns()
         {

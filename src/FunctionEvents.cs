@@ -325,7 +325,7 @@ namespace Catering
 
             dataGridViewProgramEvents.Columns[9].Visible = false;     // StartTime
             dataGridViewProgramEvents.Columns[10].Visible = false;     // EndTime
-            dataGridViewProgramEvents.PerformLayout();
+            dataGridViewProgramEvents.PerformLayout();     // Mono fills the widths anew only on a layout
         }
         #endregion
         
