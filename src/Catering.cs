@@ -471,18 +471,23 @@ namespace Catering
             CateringDataSet.FunctionEventsRow[] rows = (CateringDataSet.FunctionEventsRow[])fnEvents.Select(string.Format("MenuID={0}", menuID));
             if (rows.Length == 0)
                 return;
-            CateringDataSet.FunctionEventsRow row = rows[0];
-            row.CalculatedRate = (row.Guests != 0) ? GetMenusCalculatedRate(menuID, row.Guests) : 0.0;
             if (cataloguedRatePerPlate != 0)
-                row.RatePerPlate = cataloguedRatePerPlate;
+                rows[0].RatePerPlate = cataloguedRatePerPlate;
+            RepriceEvent(rows[0]);
+        }
+
+        // The event's calculated rate follows its menu; a zero rate per plate falls back to it.
+        static void RepriceEvent(CateringDataSet.FunctionEventsRow row)
+        {
+            row.CalculatedRate = (row.Guests != 0) ? GetMenusCalculatedRate(row.MenuID, row.Guests) : 0.0;
             if (row.RatePerPlate == 0)
                 row.RatePerPlate = (int)row.CalculatedRate;
             fnEventsAdapt.Update(fnEvents);
         }
 
         /// <summary>
-        /// Makes the destination's menu a copy of the source's; with scaleByGuests each quantity
-        /// follows the guests: 20 for 100 guests gives 50 for 250.
+        /// Makes the destination's menu a copy of the source's and reprices the destination; with
+        /// scaleByGuests each quantity follows the guests: 20 for 100 guests gives 50 for 250.
         /// </summary>
         public static void CopyMenu(CateringDataSet.FunctionEventsRow dest, CateringDataSet.FunctionEventsRow src, bool scaleByGuests)
         {
@@ -499,6 +504,7 @@ namespace Catering
                 menuItems.AddMenuItemsRow(row);
             }
             menuItemsAdapt.Update(menuItems);
+            RepriceEvent(dest);
         }
 
         /// <summary>

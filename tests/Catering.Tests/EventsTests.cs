@@ -161,6 +161,8 @@ namespace Catering.Tests
             catering.CopyMenu(rows[1], rows[0], true);
 
             Assert.Equal(50, ((CateringDataSet.MenuItemsRow[])catering.menuItems.Select("MenuID=" + rows[1].MenuID))[0].Quantity);
+            // 50 at 10 with the 20% margin, over 250 guests.
+            Assert.Equal(2.4, rows[1].CalculatedRate, 6);
         }
 
         [Fact]
