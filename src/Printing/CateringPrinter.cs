@@ -355,9 +355,9 @@ namespace Catering.Printing
             //consecutive calls to this function.
             else
             {
-                // freshJob is set true only when a program menu job is requested, so the page
+                // freshJob is set true only when a run of a program menu job begins, so the page
                 // header, the event ID list and the program header are produced once, on the first
-                // page of the job; later pages print only the next event's menu.
+                // page of the run; later pages print only the next event's menu.
                 if (freshJob)
                 {
                     freshJob = false;
@@ -570,10 +570,12 @@ namespace Catering.Printing
             dv.RowFilter = string.Format("MenuID={0}", fEvent.MenuID);
             dv.Sort = "SubMenuID ASC";
 
-            // rowCount counts every filtered row, including rows flagged not to be printed, while
-            // rowIdx advances only for printed rows; the comma-separated line is drawn when rowIdx
-            // reaches rowCount - 1.
-            int rowCount = dv.Count;
+            // rowCount counts the rows to be printed, as rowIdx does; the comma-separated line is
+            // drawn when rowIdx reaches rowCount - 1.
+            int rowCount = 0;
+            foreach (DataRowView drv in dv)
+                if (!MenuItemProperties.DontPrintThisItemInMenu(long.Parse(drv["Flags"].ToString())))
+                    rowCount++;
             int rowIdx = 0;
             foreach (DataRowView drv in dv)
             {
@@ -1043,8 +1045,6 @@ namespace Catering.Printing
                 PrintPreviewDialog prev = new PrintPreviewDialog();
                 prev.Document = pdoc;
 
-                // The preview renders the pages too, so a multi-page menu job advances curEventID
-                // there; after that freshJob stays false for this job.
                 res = prev.ShowDialog();
                 if (res == DialogResult.OK)
                 {
@@ -1059,9 +1059,9 @@ namespace Catering.Printing
             switch (type)
             {
                 case PrintDocType.printProgramMenus:
-                    // Reset so the first page of a program menu job rebuilds the event list and
-                    // prints the headers.
-                    freshJob = true;
+                    // Reset at the start of every run, the preview's and the printout's, so the first
+                    // page of each rebuilds the event list and prints the headers.
+                    pdoc.BeginPrint += delegate { freshJob = true; };
                     this.orderID = ID;
                     return new PrintPageEventHandler(pdoc_Menus);
                 case PrintDocType.printEventMenu:
