@@ -34,12 +34,15 @@ namespace Catering
             dataGridViewItems.Columns["itemID"].Visible = false;
             dataGridViewItems.Columns["Flags"].Visible = false;
             dataGridViewItems.Columns["selected"].HeaderText = "Print";
+            // Under Mono the columns of a grid bound to a plain list start read-only.
+            dataGridViewItems.Columns["selected"].ReadOnly = false;
             dataGridViewItems.Columns["selected"].DisplayIndex = 0;
             dataGridViewItems.Columns["itemName"].HeaderText = "Item Name";
             dataGridViewItems.Columns["itemName"].ReadOnly = true;
             dataGridViewItems.Columns["itemQuantity"].HeaderText = "Quantity";
             dataGridViewItems.Columns["itemQuantity"].ReadOnly = true;
             dataGridViewItems.Columns["itemQuantity"].DefaultCellStyle.Format = "0.00";
+            dataGridViewItems.Columns["itemQuantity"].DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
             dataGridViewItems.Columns["unitName"].HeaderText = "Unit";
             dataGridViewItems.Columns["unitName"].ReadOnly = true;
             Text = "Item Quantities of " + fnEvent.EventName + string.Format(" ({0:dd-MMM-yyyy})", fnEvent.EventDate);

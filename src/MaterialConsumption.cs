@@ -45,6 +45,8 @@ namespace Catering
             dataGridViewMaterials.Columns["cost"].HeaderText = "Cost";
             dataGridViewMaterials.Columns["cost"].DefaultCellStyle.Format = "0.00";
             dataGridViewMaterials.Columns["storage"].Visible = false;
+            foreach (string column in new[] { "quantity", "rate", "cost" })
+                dataGridViewMaterials.Columns[column].DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
 
             double totalCost = 0;
             foreach (ConsumedMaterial material in consumedMaterialList)

@@ -1036,8 +1036,8 @@ namespace Catering.Printing
             pdoc.DefaultPageSettings.PaperSize.Height = paperHeight;
             pdoc.DefaultPageSettings.PaperSize.Width = paperWidth;
 
-            // The handler is chosen and the job state (IDs, source, freshJob) set before the
-            // dialogs open, so the preview and the final print both render with that state.
+            // The handler is chosen and the job state (IDs, source) set before the dialogs open,
+            // so the preview and the final print both render with that state.
             pdoc.PrintPage += GetPrintFunction(type, ID, source);   //PrintPage event delegate
             DialogResult res = pdial.ShowDialog();
             if (res == DialogResult.OK)
