@@ -7,7 +7,8 @@ namespace Catering
 {
     /// <summary>
     /// The main window: the orders, with their customers, costs and payments, and the entries to
-    /// every other window and to the database jobs. The grid is rebuilt after every action.
+    /// every other window and to the database jobs. The grid is rebuilt, by start date, after every
+    /// action.
     /// </summary>
     public partial class MainForm : Form
     {
@@ -21,14 +22,14 @@ namespace Catering
         private void RefreshOrdersGrid()
         {
             dataGridViewOrders.Rows.Clear();
-            foreach (CateringDataSet.OrdersRow order in catering.orders.Rows)
+            foreach (System.Data.DataRowView view in new System.Data.DataView(catering.orders, "", "StartDate asc", System.Data.DataViewRowState.CurrentRows))
             {
+                CateringDataSet.OrdersRow order = (CateringDataSet.OrdersRow)view.Row;
                 CateringDataSet.CustomersRow customer = catering.customers.FindByCustomerID(order.CustomerID);
                 dataGridViewOrders.Rows.Add(order.OrderID, customer.FirstName + " " + customer.LastName, order.OrderType,
                     order.StartDate, order.EndDate, order.Place,
                     catering.GetOrderCost(order.OrderID), catering.GetTotalPayments(order.OrderID));
             }
-            dataGridViewOrders.Sort(columnStartDate, System.ComponentModel.ListSortDirection.Ascending);
         }
 
         // The ID of the selected order, or -1.

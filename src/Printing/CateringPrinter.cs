@@ -1038,6 +1038,7 @@ namespace Catering.Printing
 
             // The handler is chosen and the job state (IDs, source) set before the dialogs open,
             // so the preview and the final print both render with that state.
+            pdoc.PrintPage += pdoc_MonoPrinterUnits;
             pdoc.PrintPage += GetPrintFunction(type, ID, source);   //PrintPage event delegate
             DialogResult res = pdial.ShowDialog();
             if (res == DialogResult.OK)
@@ -1050,6 +1051,21 @@ namespace Catering.Printing
                 {
                     this.pdoc.Print();
                 }
+            }
+        }
+
+
+        /*
+         * Under Mono a printer page places text in points while lines and boxes follow the page
+         * unit, 1/100 inch. Drawn in points scaled to 1/100 inch, both land where they belong;
+         * the text comes out at 72% of its size.
+         */
+        private static void pdoc_MonoPrinterUnits(object sender, PrintPageEventArgs e)
+        {
+            if (Type.GetType("Mono.Runtime") != null && !((PrintDocument)sender).PrintController.IsPreview)
+            {
+                e.Graphics.PageUnit = GraphicsUnit.Point;
+                e.Graphics.ScaleTransform(0.72f, 0.72f);
             }
         }
 
