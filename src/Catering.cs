@@ -267,7 +267,7 @@ namespace Catering
         /// <summary>
         /// Selects and shows the row whose cell in searchColumn reads searchText or, without a
         /// search text, the row at rowIndex (past the end, the last row). Returns the row's index,
-        /// or -1 when there is none. A colour, when given, marks the selected row.
+        /// or -1 when there is none. Every caller passes null as the fourth argument.
         /// </summary>
         public static int HighlightGridRow(DataGridView g, int rowIndex, string searchText, Color? color, int searchColumn)
         {
@@ -287,8 +287,6 @@ namespace Catering
             DataGridViewRow r = g.Rows[rowIndex];
             g.CurrentCell = GetFirstVisibleCell(r);
             r.Selected = true;
-            if (color != null)
-                r.DefaultCellStyle.SelectionBackColor = color.Value;
             if (!r.Displayed)
                 g.FirstDisplayedScrollingRowIndex = rowIndex;
             return rowIndex;
@@ -351,19 +349,21 @@ namespace Catering
             return (CateringDataSet.RecipesRow[])recipes.Select(string.Format("ItemID={0}", itemID));
         }
 
-        /// <summary>
-        /// The recipe's cost, each quantity converted to its material's unit at the material's
-        /// rate, plus the making cost: 500 GRAM of a material at 40 a KILOGRAM costs 20.
-        /// </summary>
+        // A recipe line's quantity converted to its material's unit, at the material's rate: 500
+        // GRAM of a material at 40 a KILOGRAM costs 20.
+        public static double GetRecipeLineCost(CateringDataSet.RecipesRow line)
+        {
+            CateringDataSet.MaterialsRow material = materials.FindByMaterialID(line.MaterialID);
+            return line.Quantity * UnitMultiplier(units.FindByUnitID(material.UnitID).UnitName,
+                units.FindByUnitID(line.UnitID).UnitName) * material.Rate;
+        }
+
+        // The recipe's cost plus the making cost.
         public static void UpdateCalculatedRate(CateringDataSet.ItemsRow item)
         {
             double cost = item.MakingCost;
             foreach (CateringDataSet.RecipesRow line in GetRecipe(item.ItemID))
-            {
-                CateringDataSet.MaterialsRow material = materials.FindByMaterialID(line.MaterialID);
-                cost += line.Quantity * UnitMultiplier(units.FindByUnitID(material.UnitID).UnitName,
-                    units.FindByUnitID(line.UnitID).UnitName) * material.Rate;
-            }
+                cost += GetRecipeLineCost(line);
             item.CalculatedRate = cost;
         }
 

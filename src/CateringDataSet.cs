@@ -103,7 +103,6 @@ namespace Catering
             public UnitsDataTable() : base("Units", b => new UnitsRow(b), "UnitID", typeof(long), "UnitName", typeof(string)) { }
             public UnitsRow FindByUnitID(long id) { return Find(id); }
             public UnitsRow NewUnitsRow() { return NewTypedRow(); }
-            public void AddUnitsRow(UnitsRow row) { Rows.Add(row); }
             public UnitsRow AddUnitsRow(string UnitName)
             {
                 UnitsRow row = NewUnitsRow();

@@ -68,7 +68,7 @@ namespace Catering
             foreach (CateringDataSet.RecipesRow line in GetLines(item.ItemID))
             {
                 CateringDataSet.MaterialsRow material = catering.materials.FindByMaterialID(line.MaterialID);
-                double lineCost = line.Quantity * catering.UnitMultiplier(UnitName(material.UnitID), UnitName(line.UnitID)) * material.Rate;
+                double lineCost = catering.GetRecipeLineCost(line);
                 int index = dataGridViewRecipe.Rows.Add(material.MaterialName, line.Quantity, UnitName(line.UnitID),
                     material.Rate.ToString("0.00") + " / " + UnitName(material.UnitID), lineCost);
                 dataGridViewRecipe.Rows[index].Tag = line;
