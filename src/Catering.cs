@@ -95,7 +95,7 @@ namespace Catering
 
         /// <summary>
         /// Fills every table, parents first. The standard units and event names are saved when
-        /// their tables are empty, as on a new database.
+        /// their tables are empty, as on a new database, and the default sub-menu when missing.
         /// </summary>
         public static void InitializeData()
         {
@@ -135,6 +135,7 @@ namespace Catering
                 }
                 eventNamesAdapt.Update(eventNames);
             }
+            GetSubMenuID(strDefaultSubMenuType);
         }
 
         /// <summary>
@@ -162,11 +163,12 @@ namespace Catering
         }
 
         /// <summary>
-        /// True when no table holds user data. The standard units and event names do not count.
+        /// True when no table holds user data. The standard units, event names and the default
+        /// sub-menu do not count.
         /// </summary>
         public static bool emptyDB()
         {
-            DataTable[] tables = { materials, itemsBaseTypes, itemTypes, items, recipes, subMenuTypes, orderTypes, textConversions,
+            DataTable[] tables = { materials, itemsBaseTypes, itemTypes, items, recipes, orderTypes, textConversions,
                 menus, menuItems, customers, orders, payments, fnEvents, eventsMiscExpenses, ordersMiscExpenses };
             foreach (DataTable table in tables)
                 if (table.Rows.Count > 0) return false;
@@ -174,6 +176,8 @@ namespace Catering
                 if (Array.IndexOf(standardUnits, row.UnitName) == -1) return false;
             foreach (CateringDataSet.EventNamesRow row in eventNames.Rows)
                 if (Array.IndexOf(standardEventNames, row.EventName) == -1) return false;
+            foreach (CateringDataSet.SubMenuTypesRow row in subMenuTypes.Rows)
+                if (row.SubMenuName != strDefaultSubMenuType) return false;
             return true;
         }
         #endregion

@@ -1812,6 +1812,7 @@ namespace Catering
 
         private void comboBoxItemTypes_SelectedIndexChanged(object sender, EventArgs e)
         {
+            clearItemSearchBar();
             DataView filteredItems = new DataView(cateringDataSetViews.ItemsMiniView);
 
             if (radioButtonItemTypes.Checked)
@@ -1834,7 +1835,6 @@ namespace Catering
             ManageItemsListColumns();
             HighlightIncludedItems();
             dataGridViewItemsList.Focus();
-            clearItemSearchBar();
         }
 
         private void clearItemSearchBar()

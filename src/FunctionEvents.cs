@@ -133,6 +133,7 @@ namespace Catering
                     {
                         // The selected event is the destination and the copied one is the source.
                         CopyEventsMenu(programEventID, catering.copiedEventID);
+                        RefreshFunctionEventsGridView(programEventID == -1 ? -1 : dataGridViewProgramEvents.SelectedRows[0].Index);
                         catering.Inform("Done!", "Information");
                     }
                     break;

@@ -17,6 +17,7 @@ namespace Catering.Tests
             Assert.NotEqual(-1, catering.GetUnitID("GRAM"));
             Assert.NotEqual(-1, catering.GetUnitID("KILOGRAM"));
             Assert.Equal(4, catering.eventNames.Count);
+            Assert.Single(catering.subMenuTypes.Select("SubMenuName='" + catering.strDefaultSubMenuType + "'"));
         }
 
         [Fact]

@@ -188,6 +188,10 @@ namespace Catering.Tests
             DBCleaner.ClearCateringDataBase(false);
             Assert.All(Counts().Skip(1), n => Assert.Equal(0, n));
             Assert.True(catering.emptyDB());
+            D.SubMenuTypesRow mainMenu = catering.subMenuTypes.NewSubMenuTypesRow();
+            mainMenu.SubMenuName = catering.strDefaultSubMenuType;
+            catering.subMenuTypes.AddSubMenuTypesRow(mainMenu);
+            Assert.True(catering.emptyDB());
             Assert.Equal(0, catering.itemsAdapt.Fill(new D.ItemsDataTable()));
             D.UnitsDataTable stored = new D.UnitsDataTable();
             catering.unitsAdapt.Fill(stored);
