@@ -17,6 +17,9 @@ namespace Catering
         {
             base.OnDrawItem(e);
             e.DrawBackground();
+            // An empty list, or a combo box with no selection, is drawn with index -1.
+            if (e.Index < 0)
+                return;
             // Every entry in Items must be a ComboBoxItem; the cast takes Text and ForeColor from
             // it.
             ComboBoxItem item = (ComboBoxItem)Items[e.Index];

@@ -48,9 +48,7 @@ namespace Catering
 			}
 
 			if (overWrite) {
-				DBCleaner.ClearCateringDataBase(false);
-				RestoreDataTables(backupDir, false);
-				return true;
+				return RestoreDataTables(backupDir, false);
 			}
 			return false;
 		}
@@ -59,27 +57,26 @@ namespace Catering
 		/// Loads every table file found under backupDir. When importingRegionalData is true, only
 		/// the reference tables are loaded, and material rates, storage, average consumption and
 		/// item rates are set to zero. Menus, customers, orders, payments, events and expenses are
-		/// skipped.
+		/// skipped. Returns false, with the database untouched, for a backup of an incompatible
+		/// version.
 		/// </summary>
-		public static void RestoreDataTables(string backupDir, bool importingRegionalData)
+		public static bool RestoreDataTables(string backupDir, bool importingRegionalData)
 		{
-			Cursor.Current = Cursors.WaitCursor;
-			// This clears the database a second time when called from RestoreDataBase. It is still
-			// needed for direct callers, which get no empty check or prompt.
-			DBCleaner.ClearCateringDataBase(false);
-			Cursor.Current = Cursors.Default;
-
 			string fileName = backupDir + "\\" + "Version.txt";
 			// The reader is never disposed, so Version.txt stays open until the reader is
 			// collected. A missing file gives no version, which is refused below.
 			string dbVersion = File.Exists(fileName) ? new StreamReader(fileName).ReadLine() : null;
 
-			// An incompatible version returns before any table is loaded. The database has already
-			// been cleared by this point and stays empty.
+			// An incompatible version returns before the database is cleared.
 			if (!Security.DBCompatibleVersion(dbVersion)) {
 				catering.Warn("Databases not compatible!", "Warning");
-				return;
+				return false;
 			}
+
+			Cursor.Current = Cursors.WaitCursor;
+			// Callers get no empty check or prompt here; RestoreDataBase asks before calling.
+			DBCleaner.ClearCateringDataBase(false);
+			Cursor.Current = Cursors.Default;
 
 			int i;
 
@@ -402,6 +399,7 @@ namespace Catering
 			}
 
 			Cursor.Current = Cursors.Default;
+			return true;
 		}
 		#endregion
 

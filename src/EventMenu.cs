@@ -899,7 +899,7 @@ namespace Catering
             this.dataGridViewEventMenu.CellValueChanged += new DataGridViewCellEventHandler(this.dataGridViewEventMenu_CellValueChanged);
             this.dataGridViewEventMenu.DataError += new DataGridViewDataErrorEventHandler(this.dataGridViewEventMenu_DataError);
             this.dataGridViewEventMenu.SelectionChanged += new EventHandler(this.dataGridViewEventMenu_SelectionChanged);
-            this.dataGridViewEventMenu.UserDeletingRow += new DataGridViewRowCancelEventHandler(this.dataGridViewEventMenu_UserDeletingRow);
+            this.dataGridViewEventMenu.UserDeletedRow += new DataGridViewRowEventHandler(this.dataGridViewEventMenu_UserDeletedRow);
             this.dataGridViewEventMenu.DoubleClick += new EventHandler(this.dataGridViewEventMenu_DoubleClick);
             this.dataGridViewEventMenu.MouseClick += new MouseEventHandler(this.dataGridViewEventMenu_MouseClick);
             // 
@@ -1686,6 +1686,8 @@ namespace Catering
         /// </summary>
         void comboBoxItemNames_SelectedValueChanged(object sender, EventArgs e)
         {
+            if (comboBoxItemNames.SelectedIndex == -1)
+                return;
             string newItemName = comboBoxItemNames.Items[comboBoxItemNames.SelectedIndex].ToString();
 
             EventMenuItemInfo itemInfo = GetItemDetails(newItemName);
@@ -2152,7 +2154,7 @@ namespace Catering
             }
         }
 
-        private void dataGridViewEventMenu_UserDeletingRow(object sender, DataGridViewRowCancelEventArgs e)
+        private void dataGridViewEventMenu_UserDeletedRow(object sender, DataGridViewRowEventArgs e)
         {
             UpdateDisplayedMenuCost();
         }
@@ -2542,6 +2544,8 @@ namespace Catering
             // external entities or resources.
             settings.DtdProcessing = DtdProcessing.Prohibit;
             settings.XmlResolver = null;
+            // The catalog file is closed with the reader, also when the file does not deserialize.
+            settings.CloseInput = true;
             using (XmlReader xmlReader = XmlReader.Create(r, settings))
             {
                 menuCatalogDetail = (MenuCatalogs.MenuCatalogDetail)s.Deserialize(xmlReader);

@@ -157,7 +157,13 @@ namespace Catering
             }
             // A non-empty rate must parse as a number in the current culture; an empty box counts
             // as 0.
-            double specifiedRate = (this.textBoxRate.Text == string.Empty) ? 0: double.Parse(this.textBoxRate.Text);
+            double specifiedRate = 0;
+            if (this.textBoxRate.Text != string.Empty && !double.TryParse(this.textBoxRate.Text, out specifiedRate))
+            {
+                catering.ShowError("Please enter a valid rate !", "Error");
+                this.textBoxRate.Focus();
+                return;
+            }
             string itemBaseTypeStr = (this.comboBoxItemBaseType.Text == string.Empty) ? catering.strDefaultItemBaseType : this.comboBoxItemBaseType.Text;
             // Every save, add or update, sets the item type to the default type. CopyItemDetails
             // takes the source item's type only while the target still has that default. These

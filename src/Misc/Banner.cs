@@ -29,7 +29,7 @@ namespace Catering.Misc
         public static TableLayoutPanel GetBanner(Object AlignWith,long orderID, long funEventID = -1)
         {
             TableLayoutPanel bannerPanel = new TableLayoutPanel();
-            bannerPanel.RowCount = funEventID == -1 ? 2 : 3;
+            bannerPanel.RowCount = 3;
             bannerPanel.ColumnCount = 4;
             Control Aligncontrol = (Control)AlignWith;
             bannerPanel.Width = Aligncontrol.Width;
@@ -48,8 +48,7 @@ namespace Catering.Misc
         
         //each row Height
             var rowStyles = bannerPanel.RowStyles;
-            // Integer division: 100 / 2 gives 50 per row, and 100 / 3 gives 33, so three rows fill
-            // 99%.
+            // Integer division: 100 / 3 gives 33 per row, so the three rows fill 99%.
             float perRowHeight = 100 / bannerPanel.RowCount;
             for (int i = 0; i < bannerPanel.RowCount; i++)
                 rowStyles.Add(new RowStyle(SizeType.Percent, perRowHeight));

@@ -164,7 +164,7 @@ namespace Catering.Printing
             int width = (int)(graphics.MeasureString(inventoryItem.materialName.Convert(), printFont).Width);
             // A name wide enough to reach within 10 units of the quantity column pushes the
             // quantity and unit onto the next line.
-            if (width >= x_MaterialQuantity - 10)
+            if (x_MaterialName + 25 + width >= x_MaterialQuantity - 10)
             {
                 yPos += lineStepSz;
             }
@@ -949,7 +949,7 @@ namespace Catering.Printing
             long width = (long)(graphics.MeasureString(consumedMaterial.materialName.Convert(), printFont).Width);
             // As in the storage chart, a long material name moves quantity, unit, rate and cost
             // down one line rather than overlapping them.
-            if (width >= x_Quantity - 10)
+            if (x_MaterialName + width >= x_Quantity - 10)
             {
                 yPos += lineStepSz;
             }
@@ -1085,6 +1085,7 @@ namespace Catering.Printing
                     return new PrintPageEventHandler(pdoc_EventMenu);
                 case PrintDocType.printProgramItemQuantities:
                     this.orderID = ID;
+                    this.source = source;
                     return new PrintPageEventHandler(pdoc_ItemQuantities);
                 case PrintDocType.printEventItemQuantities:
                     this.eventID = ID;

@@ -171,6 +171,17 @@ namespace Catering.Tests
             Assert.False(Security.DBCompatibleVersion("Version-" + new Version(v.Major, v.Minor, v.Build, v.Revision + 1)));
             Assert.False(Security.DBCompatibleVersion("Version-" + new Version(v.Major + 1, 0)));
             Assert.False(Security.DBCompatibleVersion("Version-" + new Version(v.Major - 1, 9)));
+
+            // A refused backup leaves the database as it was.
+            Seed(Guid.NewGuid().ToString("N"));
+            int[] counts = Counts();
+            string dir = Backup(false);
+            File.WriteAllText(Path.Combine(dir, "Version.txt"), "Version-" + new Version(v.Major + 1, 0));
+            bool restored = true;
+            Assert.Equal(1, MessageBoxes.Closed(() => restored = DBRestore.RestoreDataTables(dir, false)));
+            Assert.False(restored);
+            Assert.Equal(counts, Counts());
+            Assert.Equal(counts[13], catering.ordersAdapt.Fill(new D.OrdersDataTable()));
         }
 
         [Fact]

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Drawing;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
@@ -231,6 +232,22 @@ namespace Catering.Tests
             Assert.True(MenuItemProperties.MarketRateUnitIsRatePerPlate(info.Flags));
             Assert.Equal(MenuItemProperties.PartOfEveryMenu, info.Flags & MenuItemProperties.PartOfEveryMenu);
             Assert.Equal(200.0, info.cost, 6);
+        }
+
+        // As when the item-name list is emptied, or the typed name matches no item.
+        [Fact]
+        public void ItemNameListWithNoSelectionChangesNothing()
+        {
+            EventMenu menu = new EventMenu(true, -1, -1);
+            ColoredComboBox names = Get<ColoredComboBox>(menu, "comboBoxItemNames");
+
+            Click(menu, "comboBoxItemNames_SelectedValueChanged");
+            using (Bitmap page = new Bitmap(100, 20))
+            using (Graphics graphics = Graphics.FromImage(page))
+                typeof(ColoredComboBox).GetMethod("OnDrawItem", Private).Invoke(names,
+                    new object[] { new DrawItemEventArgs(graphics, names.Font, new Rectangle(0, 0, 100, 20), -1, DrawItemState.None) });
+
+            Assert.Empty(menu.GetMenuItemsInfoList());
         }
 
         [Fact]

@@ -1,5 +1,6 @@
 using System;
 using System.Configuration;
+using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
 
@@ -130,6 +131,33 @@ namespace Catering.Tests
             catering.DeleteRecipe(item.ItemID);
             Assert.Empty(StoredRecipe(item.ItemID));
             Assert.Equal(7, StoredCalculatedRate(item.ItemID), 6);
+        }
+
+        [Fact]
+        public void AddedItemKeepsItsRateAndARateThatIsNoNumberIsRefused()
+        {
+            Items form = new Items();
+            Call(form, "Items_Load");
+            string name = "Item " + Guid.NewGuid().ToString("N");
+            Box(form, "textBoxNewItemName").Text = name;
+            Box(form, "textBoxRate").Text = "12.5";
+            Call(form, "buttonAddNewItem_Click");
+            Assert.Equal(12.5, ((CateringDataSet.ItemsRow[])catering.items.Select("ItemName='" + name + "'"))[0].SpecifiedRate);
+
+            Box(form, "textBoxNewItemName").Text = name + " 2";
+            Box(form, "textBoxRate").Text = "12x";
+            Assert.Equal(1, MessageBoxes.Closed(() => Call(form, "buttonAddNewItem_Click")));
+            Assert.Empty(catering.items.Select("ItemName='" + name + " 2'"));
+        }
+
+        static TextBox Box(Items form, string name)
+        {
+            return (TextBox)typeof(Items).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+        }
+
+        static void Call(Items form, string handler)
+        {
+            typeof(Items).GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { null, EventArgs.Empty });
         }
 
         // The items grid hides its ID column, and HighlightGridRow makes the row current through
