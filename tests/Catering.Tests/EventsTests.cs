@@ -110,6 +110,21 @@ namespace Catering.Tests
         }
 
         [Fact]
+        public void OrderBannerGivesItsThreeRowsOneHeight()
+        {
+            using (Panel window = new Panel { Width = 900 })
+            {
+                TableLayoutPanel banner = Catering.Misc.Banner.GetBanner(window, Order(1));
+                banner.Height = 130;
+                banner.PerformLayout();
+
+                int[] heights = banner.GetRowHeights();
+                Assert.Equal(3, heights.Length);
+                Assert.InRange(heights.Max() - heights.Min(), 0, 2);
+            }
+        }
+
+        [Fact]
         public void NewEventIsStoredAndItsDetailsKeepTheStoredMenu()
         {
             long orderID = Order(2);
