@@ -6,7 +6,7 @@ namespace Catering.Misc
 {
     class Banner
     {
-        public Banner(long orderID,long funEventID,Object AlignWith)
+        public Banner(long orderID,long funEventID,Object alignWith)
         {
 
         }
@@ -24,18 +24,18 @@ namespace Catering.Misc
         }
         /// <summary>
         /// Pass funEventID -1 (the default) for the whole-order banner, or an event ID for the
-        /// event banner; AlignWith must be a Control, or the cast below throws.
+        /// event banner; alignWith must be a Control, or the cast below throws.
         /// </summary>
-        public static TableLayoutPanel GetBanner(Object AlignWith,long orderID, long funEventID = -1)
+        public static TableLayoutPanel GetBanner(Object alignWith,long orderID, long funEventID = -1)
         {
             TableLayoutPanel bannerPanel = new TableLayoutPanel();
             bannerPanel.RowCount = 3;
             bannerPanel.ColumnCount = 4;
-            Control Aligncontrol = (Control)AlignWith;
-            bannerPanel.Width = Aligncontrol.Width;
+            Control alignControl = (Control)alignWith;
+            bannerPanel.Width = alignControl.Width;
             // Takes the X position and width from the aligned control, but always sits 10 pixels
             // from the top.
-            bannerPanel.Location = new Point(Aligncontrol.Location.X, 10);
+            bannerPanel.Location = new Point(alignControl.Location.X, 10);
             bannerPanel.BackColor = Color.LightSlateGray;
             bannerPanel.Padding = new Padding(10,10,10,10);
 

@@ -28,7 +28,7 @@ namespace Catering.Printing
         }
 
         private List<long> eventIDList;
-        private int curEventID;
+        private int curEventIndex;
         private PrintDocument pdoc;
         private long orderID;
         private long eventID;
@@ -243,9 +243,9 @@ namespace Catering.Printing
             //Draw the event details
             foreach (DataRow row in dt.Rows)
             {
-                long evntID = long.Parse(row["FunEventsID"].ToString());
+                long funEventID = long.Parse(row["FunEventsID"].ToString());
 
-                CateringDataSet.FunctionEventsRow fnEvent = catering.fnEvents.FindByFunEventsID(evntID);
+                CateringDataSet.FunctionEventsRow fnEvent = catering.fnEvents.FindByFunEventsID(funEventID);
 
                 printFont = GetPrintFont();
                 xPos = startX;
@@ -256,7 +256,7 @@ namespace Catering.Printing
                 graphics.DrawString(fnEvent.EventName, printFont, new SolidBrush(Color.Black), x_Description, yPos);
                 DrawRightJustifiedString(graphics, fnEvent.Guests.ToString(), x_Guests, yPos, printFont, Color.Black, 50);
 
-                double ratePerPlate = catering.GetEffectiveRatePerPlate(evntID);
+                double ratePerPlate = catering.GetEffectiveRatePerPlate(funEventID);
                 DrawRightJustifiedString(graphics, ratePerPlate.ToString(), x_RatePerPlate, yPos, printFont, Color.Black, 60);
 
                 str = (fnEvent.Guests * ratePerPlate).ToString("0.00");
@@ -385,11 +385,11 @@ namespace Catering.Printing
 
             foreach (DataRow row in dt.Rows)
             {
-                long evntID = long.Parse(row["FunEventsID"].ToString());
-                eventIDList.Add(evntID);
+                long funEventID = long.Parse(row["FunEventsID"].ToString());
+                eventIDList.Add(funEventID);
             }
 
-            curEventID = 0;
+            curEventIndex = 0;
         }
 
 
@@ -418,17 +418,17 @@ namespace Catering.Printing
 
             // An order with no events leaves the list empty, so the first page prints only the
             // headers and ends the job.
-            if (curEventID >= eventIDList.Count)
+            if (curEventIndex >= eventIDList.Count)
             {
                 e.HasMorePages = false;
             }
             else
             {
-                fEventID = eventIDList[curEventID];
+                fEventID = eventIDList[curEventIndex];
                 DrawEventMenu(graphics, fEventID, xPos, ref yPos, forPrint);
-                // curEventID is advanced after drawing, so it holds the index of the next event to
+                // curEventIndex is advanced after drawing, so it holds the index of the next event to
                 // print; HasMorePages below is decided from that next index.
-                curEventID++;
+                curEventIndex++;
 
                 //Used to detect how many times this function needs to be called
                 // if false, then the whole program menu is printed at once
@@ -436,7 +436,7 @@ namespace Catering.Printing
                 // menus are printed.
                 if (PrintEventMenusOnSeparatePages())
                 {
-                    if (curEventID >= eventIDList.Count)
+                    if (curEventIndex >= eventIDList.Count)
                     {
                         e.HasMorePages = false;
                     }
@@ -581,9 +581,9 @@ namespace Catering.Printing
             {
                 long itemID = long.Parse(drv["ItemID"].ToString());
                 CateringDataSet.ItemsRow item = catering.items.FindByItemID(itemID);
-                long mIFlags = long.Parse(drv["Flags"].ToString());
+                long menuItemFlags = long.Parse(drv["Flags"].ToString());
 
-                if (!MenuItemProperties.DontPrintThisItemInMenu(mIFlags))
+                if (!MenuItemProperties.DontPrintThisItemInMenu(menuItemFlags))
                 {
                     if (printItemsOnSeparateLine)
                     {
@@ -1020,18 +1020,16 @@ namespace Catering.Printing
         {
             PrintDialog pdial = new PrintDialog();
             pdoc = new PrintDocument();
-            PrinterSettings printerSettings = new PrinterSettings();
-            Font prntFont1 = new Font("Courier New", 15);
 
             // The custom paper size set here has its height and width replaced just below by
             // paperHeight and paperWidth.
-            PaperSize pprSize = new PaperSize("Custom", 100, 200);
+            PaperSize paperSize = new PaperSize("Custom", 100, 200);
             // Whether item and event names print in their converted form is decided once per job
             // from configuration, before any page is drawn.
             catering.useConvertedText = ConfigurationManager.AppSettings["p_flagUseAlternateText"] == "YES";
 
             pdial.Document = pdoc;
-            pdial.Document.DefaultPageSettings.PaperSize = pprSize;
+            pdial.Document.DefaultPageSettings.PaperSize = paperSize;
             //setting the height of the printed sheet
             pdoc.DefaultPageSettings.PaperSize.Height = paperHeight;
             pdoc.DefaultPageSettings.PaperSize.Width = paperWidth;
@@ -1206,7 +1204,7 @@ namespace Catering.Printing
         /*
          * Function to Draw the various items on the printed sheet
          * */
-        private bool DrawCompanyDetails1(Graphics graphics, int xPos, ref int yPos)
+        private bool DrawCompanyDetailsOld(Graphics graphics, int xPos, ref int yPos)
         {
             // Packs the details into comma-separated lines no wider than the paper, printing each
             // line once the next entry would overflow it.
@@ -1224,12 +1222,12 @@ namespace Catering.Printing
                         ConfigurationManager.AppSettings["companyEmail"],
                         ConfigurationManager.AppSettings["companyWebsite"]};
 
-                Font printfont = GetPrintFont(9);
+                Font printFont = GetPrintFont(9);
                 for (int idx = 0; idx < companyDetails.Length; idx++)
                 {
-                    if (TextRenderer.MeasureText(str + companyDetails[idx], printfont).Width > paperWidth)
+                    if (TextRenderer.MeasureText(str + companyDetails[idx], printFont).Width > paperWidth)
                     {
-                        graphics.DrawString(str, printfont, new SolidBrush(Color.Black), xPos, yPos);
+                        graphics.DrawString(str, printFont, new SolidBrush(Color.Black), xPos, yPos);
                         yPos += lineStepSz;
 
                         str = companyDetails[idx];
@@ -1246,7 +1244,7 @@ namespace Catering.Printing
                         }
                         else //if last string then print
                         {
-                            graphics.DrawString(str, printfont, new SolidBrush(Color.Black), xPos, yPos);
+                            graphics.DrawString(str, printFont, new SolidBrush(Color.Black), xPos, yPos);
                             yPos += lineStepSz;
                         }
                     }
@@ -1389,9 +1387,7 @@ namespace Catering.Printing
                 size = (int)float.Parse(ConfigurationManager.AppSettings["p_FontSize"]);
             }
 
-            Font ft = new Font(fontString, size, style);
-
-            return ft;
+            return new Font(fontString, size, style);
         }
 
 
