@@ -55,10 +55,9 @@ namespace Catering
 
             Cursor.Current = Cursors.WaitCursor;
             BackupDir += "\\" + Path.GetFileNameWithoutExtension(BackupFileName);
-            bool flag = File.Exists(BackupFileName);
             // Replacing a backup removes both the marker file and its table folder, so no table
             // from the older backup is left beside the new one.
-            if (flag)
+            if (File.Exists(BackupFileName))
             {
                 if (catering.WarnAsk(" File already exists. Do you want to replace it?", "Backup") != DialogResult.Yes)
                 {

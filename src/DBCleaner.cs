@@ -368,8 +368,8 @@ namespace Catering
 
 		private static void DeleteEventsMiscExpenses(long funEventsID)
 		{
-			CateringDataSet.EventsMiscExpensesRow[] orderEvents = (CateringDataSet.EventsMiscExpensesRow[])catering.eventsMiscExpenses.Select(string.Format("FunEventsID={0}", funEventsID));
-			foreach (CateringDataSet.EventsMiscExpensesRow row in orderEvents)
+			CateringDataSet.EventsMiscExpensesRow[] eventExpenses = (CateringDataSet.EventsMiscExpensesRow[])catering.eventsMiscExpenses.Select(string.Format("FunEventsID={0}", funEventsID));
+			foreach (CateringDataSet.EventsMiscExpensesRow row in eventExpenses)
 			{
 				row.Delete();
 			}

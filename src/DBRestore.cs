@@ -368,7 +368,7 @@ namespace Catering
 				CateringDataSet.EventsMiscExpensesDataTable tempEventsMiscExp = new CateringDataSet.EventsMiscExpensesDataTable();
 				tempEventsMiscExp.ReadXml(fileName);
 
-				catering.eventsMiscExpenses.ReadXml(backupDir + "\\" + "EventsMiscExpenses" + ext);
+				catering.eventsMiscExpenses.ReadXml(fileName);
 				catering.eventsMiscExpensesAdapt.Update(catering.eventsMiscExpenses);
 				catering.eventsMiscExpensesAdapt.Fill(catering.eventsMiscExpenses);
 
@@ -381,8 +381,8 @@ namespace Catering
 				catering.eventsMiscExpensesAdapt.Update(catering.eventsMiscExpenses);
 
 				fileName = backupDir + "\\" + "OrdersMiscExpenses" + ext;
-				CateringDataSet.OrdersMiscExpensesDataTable tempRegMiscExp = new CateringDataSet.OrdersMiscExpensesDataTable();
-				tempRegMiscExp.ReadXml(fileName);
+				CateringDataSet.OrdersMiscExpensesDataTable tempOrdersMiscExp = new CateringDataSet.OrdersMiscExpensesDataTable();
+				tempOrdersMiscExp.ReadXml(fileName);
 
 
 				catering.ordersMiscExpenses.ReadXml(fileName);
@@ -390,7 +390,7 @@ namespace Catering
 				catering.ordersMiscExpensesAdapt.Fill(catering.ordersMiscExpenses);
 
 				for (i = 0; i < catering.ordersMiscExpenses.Rows.Count; i++) {
-					CateringDataSet.OrdersMiscExpensesRow oldRow = (CateringDataSet.OrdersMiscExpensesRow)tempRegMiscExp.Rows[i];
+					CateringDataSet.OrdersMiscExpensesRow oldRow = (CateringDataSet.OrdersMiscExpensesRow)tempOrdersMiscExp.Rows[i];
 					CateringDataSet.OrdersMiscExpensesRow newRow = (CateringDataSet.OrdersMiscExpensesRow)catering.ordersMiscExpenses.Rows[i];
 
 					newRow.OrderID = orderIDs[newRow.OrderID];
@@ -484,15 +484,14 @@ namespace Catering
 			string path = Directory.GetCurrentDirectory();
 			// The existence check uses the relative folder name, resolved against the current
 			// directory, which is the same base used to build the path below.
-			bool exists = System.IO.Directory.Exists(dir);
-			if (!exists)
+			if (!Directory.Exists(dir))
 				return;
 
 			string ext = ConfigurationManager.AppSettings["BackupFileExt"];
 			// Unlike the backup tables, this file is named with BackupFileExt and a dot is added
 			// here, because that setting is stored without one.
-			string backupDir = path + "\\" + dir + "\\" + "Units" + "." + ext;
-			catering.units.ReadXml(backupDir);
+			string fileName = path + "\\" + dir + "\\" + "Units" + "." + ext;
+			catering.units.ReadXml(fileName);
 
 			catering.unitsAdapt.Update(catering.units);
 		}

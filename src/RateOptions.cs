@@ -31,7 +31,7 @@ namespace Catering
         private GroupBox groupBox4;
         private NumericUpDown numericUpDownProfitMargin;
         private Button buttonClose;
-        private Button buttonSaveProftMargin;
+        private Button buttonSaveProfitMargin;
         private GroupBox groupBox5;
         private RadioButton radioButtonMaterialRateValue;
         private RadioButton radioButtonMaterialRatePercent;
@@ -92,7 +92,7 @@ namespace Catering
             this.groupBox8 = new GroupBox();
             this.radioButtonProfitMarginValue = new RadioButton();
             this.radioButtonProfitMarginPercent = new RadioButton();
-            this.buttonSaveProftMargin = new Button();
+            this.buttonSaveProfitMargin = new Button();
             this.numericUpDownProfitMargin = new NumericUpDown();
             this.buttonClose = new Button();
             this.groupBox1.SuspendLayout();
@@ -397,7 +397,7 @@ namespace Catering
             // groupBox4
             // 
             this.groupBox4.Controls.Add(this.groupBox8);
-            this.groupBox4.Controls.Add(this.buttonSaveProftMargin);
+            this.groupBox4.Controls.Add(this.buttonSaveProfitMargin);
             this.groupBox4.Controls.Add(this.numericUpDownProfitMargin);
             this.groupBox4.Font = new Font("Microsoft Sans Serif", 10.2F, FontStyle.Regular, GraphicsUnit.Point, ((byte) (0)));
             this.groupBox4.ForeColor = Color.FromArgb(0, 0, 64);
@@ -451,18 +451,18 @@ namespace Catering
             this.radioButtonProfitMarginPercent.Text = "Percent";
             this.radioButtonProfitMarginPercent.UseVisualStyleBackColor = true;
             // 
-            // buttonSaveProftMargin
+            // buttonSaveProfitMargin
             // 
-            this.buttonSaveProftMargin.Font = new Font("Microsoft Sans Serif", 10.2F, FontStyle.Regular, GraphicsUnit.Point, ((byte) (0)));
-            this.buttonSaveProftMargin.ForeColor = Color.FromArgb(0, 0, 64);
-            this.buttonSaveProftMargin.Location = new Point(302, 35);
-            this.buttonSaveProftMargin.Margin = new Padding(2, 2, 2, 2);
-            this.buttonSaveProftMargin.Name = "buttonSaveProftMargin";
-            this.buttonSaveProftMargin.Size = new Size(80, 29);
-            this.buttonSaveProftMargin.TabIndex = 2;
-            this.buttonSaveProftMargin.Text = "Save";
-            this.buttonSaveProftMargin.UseVisualStyleBackColor = true;
-            this.buttonSaveProftMargin.Click += new EventHandler(this.buttonSaveProftMargin_Click);
+            this.buttonSaveProfitMargin.Font = new Font("Microsoft Sans Serif", 10.2F, FontStyle.Regular, GraphicsUnit.Point, ((byte) (0)));
+            this.buttonSaveProfitMargin.ForeColor = Color.FromArgb(0, 0, 64);
+            this.buttonSaveProfitMargin.Location = new Point(302, 35);
+            this.buttonSaveProfitMargin.Margin = new Padding(2, 2, 2, 2);
+            this.buttonSaveProfitMargin.Name = "buttonSaveProfitMargin";
+            this.buttonSaveProfitMargin.Size = new Size(80, 29);
+            this.buttonSaveProfitMargin.TabIndex = 2;
+            this.buttonSaveProfitMargin.Text = "Save";
+            this.buttonSaveProfitMargin.UseVisualStyleBackColor = true;
+            this.buttonSaveProfitMargin.Click += new EventHandler(this.buttonSaveProfitMargin_Click);
             // 
             // numericUpDownProfitMargin
             // 
@@ -535,7 +535,7 @@ namespace Catering
             // run shows under Mono too.
             KeyValueConfigurationCollection settings = ConfigurationManager.OpenExeConfiguration(ConfigurationUserLevel.None).AppSettings.Settings;
             numericUpDownProfitMargin.Value = decimal.Parse(settings["ProfitMargin"].Value);
-            // This copy of the loaded margin is what unsavedValuesExit compares against.
+            // This copy of the loaded margin is what unsavedValuesExist compares against.
             backup_ProfitMargin = numericUpDownProfitMargin.Value;
 
             // Any other value, including a missing key, selects value mode.
@@ -559,7 +559,7 @@ namespace Catering
         /// </summary>
         private void buttonClose_Click(object sender, EventArgs e)
         {
-            if (unsavedValuesExit())
+            if (unsavedValuesExist())
             {
                 // The user is asked only when the margin differs from the last loaded or saved
                 // value. Answering No keeps the dialog open.
@@ -579,7 +579,7 @@ namespace Catering
         /// <summary>
         ///     Test if user forgot to save changes.
         /// </summary>
-        private bool unsavedValuesExit()
+        private bool unsavedValuesExist()
         {
             // Only the margin amount is compared. Changing the percent/value choice alone does not
             // count as unsaved. Rate changes are not tracked because they are written to the
@@ -595,7 +595,7 @@ namespace Catering
         /// <summary>
         ///     Warns user before commiting changes.
         /// </summary>
-        private bool UserIndeedWantsToChage(string changeWhat)
+        private bool UserIndeedWantsToChange(string changeWhat)
         {
             return catering.Ask("Do you really want to change " + changeWhat, "Please confirm !") ==
                    DialogResult.Yes;
@@ -612,9 +612,9 @@ namespace Catering
         /// <summary>
         ///     This function saves the profit margin to config file.
         /// </summary>
-        private void buttonSaveProftMargin_Click(object sender, EventArgs e)
+        private void buttonSaveProfitMargin_Click(object sender, EventArgs e)
         {
-            if (UserIndeedWantsToChage("Profit Margin"))
+            if (UserIndeedWantsToChange("Profit Margin"))
             {
                 Configuration config = ConfigurationManager.OpenExeConfiguration(ConfigurationUserLevel.None);
 
@@ -648,7 +648,7 @@ namespace Catering
         /// </summary>
         private void buttonIncreaseMaterialRate_Click(object sender, EventArgs e)
         {
-            if (UserIndeedWantsToChage("Material Rate"))
+            if (UserIndeedWantsToChange("Material Rate"))
             {
                 // The mode is read at click time, so it follows whichever radio button is checked
                 // when the button is pressed.
@@ -663,7 +663,7 @@ namespace Catering
         /// </summary>
         private void buttonDecreaseMaterialRate_Click(object sender, EventArgs e)
         {
-            if (UserIndeedWantsToChage("Material Rate"))
+            if (UserIndeedWantsToChange("Material Rate"))
             {
                 bool percent = radioButtonMaterialRatePercent.Checked;
                 // Decreases reuse the increase routine with the amount negated. In percent mode,
@@ -708,7 +708,7 @@ namespace Catering
         /// </summary>
         private void buttonIncreaseItemSpecifiedRate_Click(object sender, EventArgs e)
         {
-            if (UserIndeedWantsToChage("Item Rate"))
+            if (UserIndeedWantsToChange("Item Rate"))
             {
                 bool percent = radioButtonItemSpecifiedRatePercent.Checked;
                 UpdateItemsSpecifiedRate(numericUpDownItemSpecifiedRate.Value, percent);
@@ -721,7 +721,7 @@ namespace Catering
         /// </summary>
         private void buttonDecreaseItemSpecifiedRate_Click(object sender, EventArgs e)
         {
-            if (UserIndeedWantsToChage("Item Rate"))
+            if (UserIndeedWantsToChange("Item Rate"))
             {
                 bool percent = radioButtonItemSpecifiedRatePercent.Checked;
                 UpdateItemsSpecifiedRate(-numericUpDownItemSpecifiedRate.Value, percent);
@@ -760,7 +760,7 @@ namespace Catering
         /// </summary>
         private void buttonIncreaseItemMakingCharges_Click(object sender, EventArgs e)
         {
-            if (UserIndeedWantsToChage("Items' Making Charges"))
+            if (UserIndeedWantsToChange("Items' Making Charges"))
             {
                 bool percent = radioButtonItemMakingChargesPercent.Checked;
                 UpdateItemsMakingCharges(numericUpDownItemMakingCharges.Value, percent);
@@ -773,7 +773,7 @@ namespace Catering
         /// </summary>
         private void buttonDecreaseItemMakingCharges_Click(object sender, EventArgs e)
         {
-            if (UserIndeedWantsToChage("Items' Making Charges"))
+            if (UserIndeedWantsToChange("Items' Making Charges"))
             {
                 bool percent = radioButtonItemMakingChargesPercent.Checked;
                 UpdateItemsMakingCharges(-numericUpDownItemMakingCharges.Value, percent);
