@@ -19,7 +19,7 @@ namespace Catering
         private long orderID;
         /// <summary>
         /// This holds the last confirmed NewEvent dialog's result. FillFunEventsRow and
-        /// HighlighNewlyAddedEvent read it, so it must be set before they run.
+        /// HighlightNewlyAddedEvent read it, so it must be set before they run.
         /// </summary>
         EventDetails eventDetails;
         List<FunEvent> funEventsList;
@@ -28,7 +28,7 @@ namespace Catering
         const string str_ShowExpenses = "Show Other Expenses";
         const string str_ShowDetails = "Show Event Details";
         const string str_NewEvent = "Create New Event";
-        const string str_InsertDefaulEvents = "Insert Default Events";
+        const string str_InsertDefaultEvents = "Insert Default Events";
         const string str_Delete = "Delete Event";
         const string str_copyMenu = "Copy Event's Menu";
         const string str_pasteMenu = "Paste Menu";
@@ -61,7 +61,7 @@ namespace Catering
             contextMenuStripEvents.Items.Add("-");
 
             contextMenuStripEvents.Items.Add(str_NewEvent);
-            contextMenuStripEvents.Items.Add(str_InsertDefaulEvents);
+            contextMenuStripEvents.Items.Add(str_InsertDefaultEvents);
             contextMenuStripEvents.Items.Add(str_Delete);
 
             contextMenuStripEvents.Items.Add("-");
@@ -83,19 +83,19 @@ namespace Catering
         /// </summary>
         private void EnableDisableContextMenuStripItems(bool eventsPresent)
         {
-            int iInserDef = -1;
+            int insertDefaultIndex = -1;
             if (!eventsPresent)
             {
 
                 for (int i = 0; i < contextMenuStripEvents.Items.Count; i++)
                 {
                     contextMenuStripEvents.Items[i].Enabled = false;
-                    if (contextMenuStripEvents.Items[i].Text == str_InsertDefaulEvents)
-                        iInserDef = i;
+                    if (contextMenuStripEvents.Items[i].Text == str_InsertDefaultEvents)
+                        insertDefaultIndex = i;
                 }
 
-                if (iInserDef != -1)
-                    contextMenuStripEvents.Items[iInserDef].Enabled = true;
+                if (insertDefaultIndex != -1)
+                    contextMenuStripEvents.Items[insertDefaultIndex].Enabled = true;
             }
         }
 
@@ -118,7 +118,7 @@ namespace Catering
                 case str_ShowDetails: ShowCurrentEventsDetails(); break;
                 case str_ShowExpenses: ShowEventsMiscExpenses(); break;
                 case str_NewEvent: PromptForNewEvent(); break;
-                case str_InsertDefaulEvents: InsertDefaultEvents(orderID); break;
+                case str_InsertDefaultEvents: InsertDefaultEvents(orderID); break;
                 case str_Delete: DeleteCurrentEvent(); break;
                 case str_copyMenu:
                     {
@@ -279,17 +279,17 @@ namespace Catering
 
             // The banner goes in column 1, row 1, which is the 100-pixel row. The grid sits in row
             // 3 and the buttons in row 4.
-            TableLayoutPanel banerPanel = Banner.GetBanner(tableLayoutPanelMain, this.orderID, -1L);
-            tableLayoutPanelMain.Controls.Add(banerPanel, 1, 1);
+            TableLayoutPanel bannerPanel = Banner.GetBanner(tableLayoutPanelMain, this.orderID, -1L);
+            tableLayoutPanelMain.Controls.Add(bannerPanel, 1, 1);
         }
 
-        #region ManageDisplayedInfomartion
+        #region ManageDisplayedInformation
         /// <summary>
         /// The grid builds its columns from FunEvent's public properties when it is bound, so these
         /// indices follow FunEvent's property order. Adding, removing or reordering a property
         /// shifts every index here. This must run after each rebind.
         /// </summary>
-        private void ManageDisplayedInfomartion()
+        private void ManageDisplayedInformation()
         {
             catering.FormatGrid(dataGridViewProgramEvents);
 
@@ -343,19 +343,19 @@ namespace Catering
             {
                 eventDetails = addEvent.eventDetails;
                 AddNewFunctionEvent();
-                HighlighNewlyAddedEvent();
+                HighlightNewlyAddedEvent();
             }
         }
 
-        private void HighlighNewlyAddedEvent()
+        private void HighlightNewlyAddedEvent()
         {
             foreach (DataGridViewRow aRow in dataGridViewProgramEvents.Rows)
             {
-                DateTime dummyDate = DateTime.Parse(aRow.Cells[2].Value.ToString());
+                DateTime rowDate = DateTime.Parse(aRow.Cells[2].Value.ToString());
 
                 // DateTime equality also compares the time of day. When two events share a date
                 // and name, the first one in grid order is highlighted.
-                if (eventDetails.eventDate == dummyDate && eventDetails.eventName == aRow.Cells[3].Value.ToString())
+                if (eventDetails.eventDate == rowDate && eventDetails.eventName == aRow.Cells[3].Value.ToString())
                 {
                     catering.HighlightGridRow(dataGridViewProgramEvents, aRow.Index, null, null, -1);
                     break;
@@ -437,7 +437,7 @@ namespace Catering
             bindingSource.DataSource = this.funEventsList;
             dataGridViewProgramEvents.DataSource = bindingSource;
 
-            ManageDisplayedInfomartion();
+            ManageDisplayedInformation();
             
             if(funEventsList.Count > 0)
                 dataGridViewProgramEvents.FirstDisplayedScrollingRowIndex = Math.Max(topDisplayedRowIndex,0);
@@ -505,16 +505,16 @@ namespace Catering
         {
             if (dataGridViewProgramEvents.SelectedRows.Count != 0)
             {
-                int dataGridSelectedRow = int.Parse(dataGridViewProgramEvents.SelectedRows[0].Cells[0].Value.ToString());
+                int funEventsID = int.Parse(dataGridViewProgramEvents.SelectedRows[0].Cells[0].Value.ToString());
                 int orderID = int.Parse(dataGridViewProgramEvents.SelectedRows[0].Cells[1].Value.ToString());
 
                 // This passes the selected event's ID where PromptForNewEvent passes -1.
-                NewEvent showdetails = new NewEvent(orderID, dataGridSelectedRow);
+                NewEvent showdetails = new NewEvent(orderID, funEventsID);
                 
                 if (showdetails.ShowDialog() == DialogResult.OK)
                 {
                     eventDetails = showdetails.eventDetails;
-                    UpdateFunctionEvent(dataGridSelectedRow);
+                    UpdateFunctionEvent(funEventsID);
                 }
             }
         }

@@ -415,8 +415,7 @@ namespace Catering
             CateringDataSet.FunctionEventsRow[] rows = (CateringDataSet.FunctionEventsRow[])catering.fnEvents.Select(string.Format("MenuID={0}", menuID));
             if (rows.Length == 0)
                 return null;
-            DateTime evDT = rows[0].EventDate;
-            return evDT.ToLongDateString();
+            return rows[0].EventDate.ToLongDateString();
         }
 
         // if the item is used in menus, return true, and the first matching menu ID
@@ -485,8 +484,6 @@ namespace Catering
 
         void SetInputControlsFromCurrentItem()
         {
-            DataGridViewRow row1 = this.dataGridViewItems.CurrentRow;
-
             DataGridViewRow row = null;
             if (this.dataGridViewItems.SelectedRows.Count != 0)
                 row = this.dataGridViewItems.SelectedRows[0];
@@ -679,7 +676,6 @@ namespace Catering
 
             itemTo.MarketRate = itemFrom.MarketRate; // market rate is copied
 
-            itemTo.Flags = itemFrom.Flags;
             if (!itemFrom.IsWeightInBasicUnitsNull())
                 itemTo.WeightInBasicUnits = itemFrom.WeightInBasicUnits;
             if (!itemFrom.IsBasicUnitIDNull())
