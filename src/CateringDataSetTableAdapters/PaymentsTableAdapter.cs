@@ -125,79 +125,79 @@ namespace Catering.CateringDataSetTableAdapters
             // Delete below reads these parameters by position: 0 is PaymentID, then an IsNull flag
             // and an original value for each of OrderID, PaymentDate, Amount and Comment.
             // Inserting, removing or reordering an Add call here shifts every index there.
-            var par1 = new SQLiteParameter();
-            par1.ParameterName = "@Original_PaymentID";
-            par1.DbType = System.Data.DbType.Int64;
-            par1.SourceColumn = "PaymentID";
-            par1.SourceVersion = System.Data.DataRowVersion.Original;
-            _adapter.DeleteCommand.Parameters.Add(par1);
+            var deleteOriginalPaymentID = new SQLiteParameter();
+            deleteOriginalPaymentID.ParameterName = "@Original_PaymentID";
+            deleteOriginalPaymentID.DbType = System.Data.DbType.Int64;
+            deleteOriginalPaymentID.SourceColumn = "PaymentID";
+            deleteOriginalPaymentID.SourceVersion = System.Data.DataRowVersion.Original;
+            _adapter.DeleteCommand.Parameters.Add(deleteOriginalPaymentID);
 
-            var par2 = new SQLiteParameter();
-            par2.ParameterName = "@IsNull_OrderID";
-            par2.DbType = System.Data.DbType.Int32;
-            par2.SourceColumn = "OrderID";
-            par2.SourceVersion = System.Data.DataRowVersion.Original;
+            var deleteIsNullOrderID = new SQLiteParameter();
+            deleteIsNullOrderID.ParameterName = "@IsNull_OrderID";
+            deleteIsNullOrderID.DbType = System.Data.DbType.Int32;
+            deleteIsNullOrderID.SourceColumn = "OrderID";
+            deleteIsNullOrderID.SourceVersion = System.Data.DataRowVersion.Original;
             // SourceColumnNullMapping makes the adapter send 1 when the original value is DBNull
             // and 0 otherwise. The separate flag is needed because in SQL "[OrderID] = NULL" is
             // never true, so a null original could not be matched by equality alone.
-            par2.SourceColumnNullMapping = true;
-            _adapter.DeleteCommand.Parameters.Add(par2);
+            deleteIsNullOrderID.SourceColumnNullMapping = true;
+            _adapter.DeleteCommand.Parameters.Add(deleteIsNullOrderID);
 
-            var par3 = new SQLiteParameter();
-            par3.ParameterName = "@Original_OrderID";
-            par3.DbType = System.Data.DbType.Int64;
-            par3.SourceColumn = "OrderID";
-            par3.SourceVersion = System.Data.DataRowVersion.Original;
-            _adapter.DeleteCommand.Parameters.Add(par3);
+            var deleteOriginalOrderID = new SQLiteParameter();
+            deleteOriginalOrderID.ParameterName = "@Original_OrderID";
+            deleteOriginalOrderID.DbType = System.Data.DbType.Int64;
+            deleteOriginalOrderID.SourceColumn = "OrderID";
+            deleteOriginalOrderID.SourceVersion = System.Data.DataRowVersion.Original;
+            _adapter.DeleteCommand.Parameters.Add(deleteOriginalOrderID);
 
-            var par4 = new SQLiteParameter();
-            par4.ParameterName = "@IsNull_PaymentDate";
-            par4.DbType = System.Data.DbType.Int32;
-            par4.SourceColumn = "PaymentDate";
-            par4.SourceVersion = System.Data.DataRowVersion.Original;
-            par4.SourceColumnNullMapping = true;
-            _adapter.DeleteCommand.Parameters.Add(par4);
+            var deleteIsNullPaymentDate = new SQLiteParameter();
+            deleteIsNullPaymentDate.ParameterName = "@IsNull_PaymentDate";
+            deleteIsNullPaymentDate.DbType = System.Data.DbType.Int32;
+            deleteIsNullPaymentDate.SourceColumn = "PaymentDate";
+            deleteIsNullPaymentDate.SourceVersion = System.Data.DataRowVersion.Original;
+            deleteIsNullPaymentDate.SourceColumnNullMapping = true;
+            _adapter.DeleteCommand.Parameters.Add(deleteIsNullPaymentDate);
 
-            var par5 = new SQLiteParameter();
-            par5.ParameterName = "@Original_PaymentDate";
+            var deleteOriginalPaymentDate = new SQLiteParameter();
+            deleteOriginalPaymentDate.ParameterName = "@Original_PaymentDate";
             // The original PaymentDate must equal the stored value exactly, time of day included,
             // or the row is not matched.
-            par5.DbType = System.Data.DbType.DateTime;
-            par5.SourceColumn = "PaymentDate";
-            par5.SourceVersion = System.Data.DataRowVersion.Original;
-            _adapter.DeleteCommand.Parameters.Add(par5);
+            deleteOriginalPaymentDate.DbType = System.Data.DbType.DateTime;
+            deleteOriginalPaymentDate.SourceColumn = "PaymentDate";
+            deleteOriginalPaymentDate.SourceVersion = System.Data.DataRowVersion.Original;
+            _adapter.DeleteCommand.Parameters.Add(deleteOriginalPaymentDate);
 
-            var par6 = new SQLiteParameter();
-            par6.ParameterName = "@IsNull_Amount";
-            par6.DbType = System.Data.DbType.Int32;
-            par6.SourceColumn = "Amount";
-            par6.SourceVersion = System.Data.DataRowVersion.Original;
-            par6.SourceColumnNullMapping = true;
-            _adapter.DeleteCommand.Parameters.Add(par6);
+            var deleteIsNullAmount = new SQLiteParameter();
+            deleteIsNullAmount.ParameterName = "@IsNull_Amount";
+            deleteIsNullAmount.DbType = System.Data.DbType.Int32;
+            deleteIsNullAmount.SourceColumn = "Amount";
+            deleteIsNullAmount.SourceVersion = System.Data.DataRowVersion.Original;
+            deleteIsNullAmount.SourceColumnNullMapping = true;
+            _adapter.DeleteCommand.Parameters.Add(deleteIsNullAmount);
 
-            var par7 = new SQLiteParameter();
-            par7.ParameterName = "@Original_Amount";
+            var deleteOriginalAmount = new SQLiteParameter();
+            deleteOriginalAmount.ParameterName = "@Original_Amount";
             // Amount is matched by exact double equality. An original of 12.5 matches only a
             // stored 12.5, and a value that does not round-trip exactly leaves the row unmatched.
-            par7.DbType = System.Data.DbType.Double;
-            par7.SourceColumn = "Amount";
-            par7.SourceVersion = System.Data.DataRowVersion.Original;
-            _adapter.DeleteCommand.Parameters.Add(par7);
+            deleteOriginalAmount.DbType = System.Data.DbType.Double;
+            deleteOriginalAmount.SourceColumn = "Amount";
+            deleteOriginalAmount.SourceVersion = System.Data.DataRowVersion.Original;
+            _adapter.DeleteCommand.Parameters.Add(deleteOriginalAmount);
 
-            var par8 = new SQLiteParameter();
-            par8.ParameterName = "@IsNull_Comment";
-            par8.DbType = System.Data.DbType.Int32;
-            par8.SourceColumn = "Comment";
-            par8.SourceVersion = System.Data.DataRowVersion.Original;
-            par8.SourceColumnNullMapping = true;
-            _adapter.DeleteCommand.Parameters.Add(par8);
+            var deleteIsNullComment = new SQLiteParameter();
+            deleteIsNullComment.ParameterName = "@IsNull_Comment";
+            deleteIsNullComment.DbType = System.Data.DbType.Int32;
+            deleteIsNullComment.SourceColumn = "Comment";
+            deleteIsNullComment.SourceVersion = System.Data.DataRowVersion.Original;
+            deleteIsNullComment.SourceColumnNullMapping = true;
+            _adapter.DeleteCommand.Parameters.Add(deleteIsNullComment);
 
-            var par9 = new SQLiteParameter();
-            par9.ParameterName = "@Original_Comment";
-            par9.DbType = System.Data.DbType.String;
-            par9.SourceColumn = "Comment";
-            par9.SourceVersion = System.Data.DataRowVersion.Original;
-            _adapter.DeleteCommand.Parameters.Add(par9);
+            var deleteOriginalComment = new SQLiteParameter();
+            deleteOriginalComment.ParameterName = "@Original_Comment";
+            deleteOriginalComment.DbType = System.Data.DbType.String;
+            deleteOriginalComment.SourceColumn = "Comment";
+            deleteOriginalComment.SourceVersion = System.Data.DataRowVersion.Original;
+            _adapter.DeleteCommand.Parameters.Add(deleteOriginalComment);
 
             _adapter.InsertCommand = new SQLiteCommand();
             _adapter.InsertCommand.Connection = Connection;
@@ -206,29 +206,29 @@ namespace Catering.CateringDataSetTableAdapters
             // row.
             _adapter.InsertCommand.CommandText = "INSERT INTO [main].[sqlite_default_schema].[Payments] ([OrderID], [PaymentDate], [Amount], [Comment]) VALUES (@OrderID, @PaymentDate, @Amount, @Comment)";
             _adapter.InsertCommand.CommandType = System.Data.CommandType.Text;
-            var par10 = new SQLiteParameter();
-            par10.ParameterName = "@OrderID";
-            par10.DbType = System.Data.DbType.Int64;
-            par10.SourceColumn = "OrderID";
-            _adapter.InsertCommand.Parameters.Add(par10);
+            var insertOrderID = new SQLiteParameter();
+            insertOrderID.ParameterName = "@OrderID";
+            insertOrderID.DbType = System.Data.DbType.Int64;
+            insertOrderID.SourceColumn = "OrderID";
+            _adapter.InsertCommand.Parameters.Add(insertOrderID);
 
-            var par11 = new SQLiteParameter();
-            par11.ParameterName = "@PaymentDate";
-            par11.DbType = System.Data.DbType.DateTime;
-            par11.SourceColumn = "PaymentDate";
-            _adapter.InsertCommand.Parameters.Add(par11);
+            var insertPaymentDate = new SQLiteParameter();
+            insertPaymentDate.ParameterName = "@PaymentDate";
+            insertPaymentDate.DbType = System.Data.DbType.DateTime;
+            insertPaymentDate.SourceColumn = "PaymentDate";
+            _adapter.InsertCommand.Parameters.Add(insertPaymentDate);
 
-            var par12 = new SQLiteParameter();
-            par12.ParameterName = "@Amount";
-            par12.DbType = System.Data.DbType.Double;
-            par12.SourceColumn = "Amount";
-            _adapter.InsertCommand.Parameters.Add(par12);
+            var insertAmount = new SQLiteParameter();
+            insertAmount.ParameterName = "@Amount";
+            insertAmount.DbType = System.Data.DbType.Double;
+            insertAmount.SourceColumn = "Amount";
+            _adapter.InsertCommand.Parameters.Add(insertAmount);
 
-            var par13 = new SQLiteParameter();
-            par13.ParameterName = "@Comment";
-            par13.DbType = System.Data.DbType.String;
-            par13.SourceColumn = "Comment";
-            _adapter.InsertCommand.Parameters.Add(par13);
+            var insertComment = new SQLiteParameter();
+            insertComment.ParameterName = "@Comment";
+            insertComment.DbType = System.Data.DbType.String;
+            insertComment.SourceColumn = "Comment";
+            _adapter.InsertCommand.Parameters.Add(insertComment);
 
             _adapter.UpdateCommand = new SQLiteCommand();
             _adapter.UpdateCommand.Connection = Connection;
@@ -243,96 +243,96 @@ namespace Catering.CateringDataSetTableAdapters
             // Positions 0 to 3 hold the new values, read from the Current row version by default.
             // Positions 4 to 12 hold the originals in the same layout as the delete command.
             // Update below writes them by these indices.
-            var par14 = new SQLiteParameter();
-            par14.ParameterName = "@OrderID";
-            par14.DbType = System.Data.DbType.Int64;
-            par14.SourceColumn = "OrderID";
-            _adapter.UpdateCommand.Parameters.Add(par14);
+            var updateOrderID = new SQLiteParameter();
+            updateOrderID.ParameterName = "@OrderID";
+            updateOrderID.DbType = System.Data.DbType.Int64;
+            updateOrderID.SourceColumn = "OrderID";
+            _adapter.UpdateCommand.Parameters.Add(updateOrderID);
 
-            var par15 = new SQLiteParameter();
-            par15.ParameterName = "@PaymentDate";
-            par15.DbType = System.Data.DbType.DateTime;
-            par15.SourceColumn = "PaymentDate";
-            _adapter.UpdateCommand.Parameters.Add(par15);
+            var updatePaymentDate = new SQLiteParameter();
+            updatePaymentDate.ParameterName = "@PaymentDate";
+            updatePaymentDate.DbType = System.Data.DbType.DateTime;
+            updatePaymentDate.SourceColumn = "PaymentDate";
+            _adapter.UpdateCommand.Parameters.Add(updatePaymentDate);
 
-            var par16 = new SQLiteParameter();
-            par16.ParameterName = "@Amount";
-            par16.DbType = System.Data.DbType.Double;
-            par16.SourceColumn = "Amount";
-            _adapter.UpdateCommand.Parameters.Add(par16);
+            var updateAmount = new SQLiteParameter();
+            updateAmount.ParameterName = "@Amount";
+            updateAmount.DbType = System.Data.DbType.Double;
+            updateAmount.SourceColumn = "Amount";
+            _adapter.UpdateCommand.Parameters.Add(updateAmount);
 
-            var par17 = new SQLiteParameter();
-            par17.ParameterName = "@Comment";
-            par17.DbType = System.Data.DbType.String;
-            par17.SourceColumn = "Comment";
-            _adapter.UpdateCommand.Parameters.Add(par17);
+            var updateComment = new SQLiteParameter();
+            updateComment.ParameterName = "@Comment";
+            updateComment.DbType = System.Data.DbType.String;
+            updateComment.SourceColumn = "Comment";
+            _adapter.UpdateCommand.Parameters.Add(updateComment);
 
-            var par18 = new SQLiteParameter();
-            par18.ParameterName = "@Original_PaymentID";
-            par18.DbType = System.Data.DbType.Int64;
-            par18.SourceColumn = "PaymentID";
-            par18.SourceVersion = System.Data.DataRowVersion.Original;
-            _adapter.UpdateCommand.Parameters.Add(par18);
+            var updateOriginalPaymentID = new SQLiteParameter();
+            updateOriginalPaymentID.ParameterName = "@Original_PaymentID";
+            updateOriginalPaymentID.DbType = System.Data.DbType.Int64;
+            updateOriginalPaymentID.SourceColumn = "PaymentID";
+            updateOriginalPaymentID.SourceVersion = System.Data.DataRowVersion.Original;
+            _adapter.UpdateCommand.Parameters.Add(updateOriginalPaymentID);
 
-            var par19 = new SQLiteParameter();
-            par19.ParameterName = "@IsNull_OrderID";
-            par19.DbType = System.Data.DbType.Int32;
-            par19.SourceColumn = "OrderID";
-            par19.SourceVersion = System.Data.DataRowVersion.Original;
-            par19.SourceColumnNullMapping = true;
-            _adapter.UpdateCommand.Parameters.Add(par19);
+            var updateIsNullOrderID = new SQLiteParameter();
+            updateIsNullOrderID.ParameterName = "@IsNull_OrderID";
+            updateIsNullOrderID.DbType = System.Data.DbType.Int32;
+            updateIsNullOrderID.SourceColumn = "OrderID";
+            updateIsNullOrderID.SourceVersion = System.Data.DataRowVersion.Original;
+            updateIsNullOrderID.SourceColumnNullMapping = true;
+            _adapter.UpdateCommand.Parameters.Add(updateIsNullOrderID);
 
-            var par20 = new SQLiteParameter();
-            par20.ParameterName = "@Original_OrderID";
-            par20.DbType = System.Data.DbType.Int64;
-            par20.SourceColumn = "OrderID";
-            par20.SourceVersion = System.Data.DataRowVersion.Original;
-            _adapter.UpdateCommand.Parameters.Add(par20);
+            var updateOriginalOrderID = new SQLiteParameter();
+            updateOriginalOrderID.ParameterName = "@Original_OrderID";
+            updateOriginalOrderID.DbType = System.Data.DbType.Int64;
+            updateOriginalOrderID.SourceColumn = "OrderID";
+            updateOriginalOrderID.SourceVersion = System.Data.DataRowVersion.Original;
+            _adapter.UpdateCommand.Parameters.Add(updateOriginalOrderID);
 
-            var par21 = new SQLiteParameter();
-            par21.ParameterName = "@IsNull_PaymentDate";
-            par21.DbType = System.Data.DbType.Int32;
-            par21.SourceColumn = "PaymentDate";
-            par21.SourceVersion = System.Data.DataRowVersion.Original;
-            par21.SourceColumnNullMapping = true;
-            _adapter.UpdateCommand.Parameters.Add(par21);
+            var updateIsNullPaymentDate = new SQLiteParameter();
+            updateIsNullPaymentDate.ParameterName = "@IsNull_PaymentDate";
+            updateIsNullPaymentDate.DbType = System.Data.DbType.Int32;
+            updateIsNullPaymentDate.SourceColumn = "PaymentDate";
+            updateIsNullPaymentDate.SourceVersion = System.Data.DataRowVersion.Original;
+            updateIsNullPaymentDate.SourceColumnNullMapping = true;
+            _adapter.UpdateCommand.Parameters.Add(updateIsNullPaymentDate);
 
-            var par22 = new SQLiteParameter();
-            par22.ParameterName = "@Original_PaymentDate";
-            par22.DbType = System.Data.DbType.DateTime;
-            par22.SourceColumn = "PaymentDate";
-            par22.SourceVersion = System.Data.DataRowVersion.Original;
-            _adapter.UpdateCommand.Parameters.Add(par22);
+            var updateOriginalPaymentDate = new SQLiteParameter();
+            updateOriginalPaymentDate.ParameterName = "@Original_PaymentDate";
+            updateOriginalPaymentDate.DbType = System.Data.DbType.DateTime;
+            updateOriginalPaymentDate.SourceColumn = "PaymentDate";
+            updateOriginalPaymentDate.SourceVersion = System.Data.DataRowVersion.Original;
+            _adapter.UpdateCommand.Parameters.Add(updateOriginalPaymentDate);
 
-            var par23 = new SQLiteParameter();
-            par23.ParameterName = "@IsNull_Amount";
-            par23.DbType = System.Data.DbType.Int32;
-            par23.SourceColumn = "Amount";
-            par23.SourceVersion = System.Data.DataRowVersion.Original;
-            par23.SourceColumnNullMapping = true;
-            _adapter.UpdateCommand.Parameters.Add(par23);
+            var updateIsNullAmount = new SQLiteParameter();
+            updateIsNullAmount.ParameterName = "@IsNull_Amount";
+            updateIsNullAmount.DbType = System.Data.DbType.Int32;
+            updateIsNullAmount.SourceColumn = "Amount";
+            updateIsNullAmount.SourceVersion = System.Data.DataRowVersion.Original;
+            updateIsNullAmount.SourceColumnNullMapping = true;
+            _adapter.UpdateCommand.Parameters.Add(updateIsNullAmount);
 
-            var par24 = new SQLiteParameter();
-            par24.ParameterName = "@Original_Amount";
-            par24.DbType = System.Data.DbType.Double;
-            par24.SourceColumn = "Amount";
-            par24.SourceVersion = System.Data.DataRowVersion.Original;
-            _adapter.UpdateCommand.Parameters.Add(par24);
+            var updateOriginalAmount = new SQLiteParameter();
+            updateOriginalAmount.ParameterName = "@Original_Amount";
+            updateOriginalAmount.DbType = System.Data.DbType.Double;
+            updateOriginalAmount.SourceColumn = "Amount";
+            updateOriginalAmount.SourceVersion = System.Data.DataRowVersion.Original;
+            _adapter.UpdateCommand.Parameters.Add(updateOriginalAmount);
 
-            var par25 = new SQLiteParameter();
-            par25.ParameterName = "@IsNull_Comment";
-            par25.DbType = System.Data.DbType.Int32;
-            par25.SourceColumn = "Comment";
-            par25.SourceVersion = System.Data.DataRowVersion.Original;
-            par25.SourceColumnNullMapping = true;
-            _adapter.UpdateCommand.Parameters.Add(par25);
+            var updateIsNullComment = new SQLiteParameter();
+            updateIsNullComment.ParameterName = "@IsNull_Comment";
+            updateIsNullComment.DbType = System.Data.DbType.Int32;
+            updateIsNullComment.SourceColumn = "Comment";
+            updateIsNullComment.SourceVersion = System.Data.DataRowVersion.Original;
+            updateIsNullComment.SourceColumnNullMapping = true;
+            _adapter.UpdateCommand.Parameters.Add(updateIsNullComment);
 
-            var par26 = new SQLiteParameter();
-            par26.ParameterName = "@Original_Comment";
-            par26.DbType = System.Data.DbType.String;
-            par26.SourceColumn = "Comment";
-            par26.SourceVersion = System.Data.DataRowVersion.Original;
-            _adapter.UpdateCommand.Parameters.Add(par26);
+            var updateOriginalComment = new SQLiteParameter();
+            updateOriginalComment.ParameterName = "@Original_Comment";
+            updateOriginalComment.DbType = System.Data.DbType.String;
+            updateOriginalComment.SourceColumn = "Comment";
+            updateOriginalComment.SourceVersion = System.Data.DataRowVersion.Original;
+            _adapter.UpdateCommand.Parameters.Add(updateOriginalComment);
         }
 
         private void InitConnection()
