@@ -85,7 +85,7 @@ namespace Catering
 
         private void EnableDisablecontextMenuStripEventMenuItems()
         {
-            bool itemsSelected = (dataGridViewEventMenu.SelectedRows.Count > 0) ? true : false;
+            bool itemsSelected = dataGridViewEventMenu.SelectedRows.Count > 0;
 
             if (itemsSelected)
             {
@@ -470,7 +470,7 @@ namespace Catering
 
             // Only the exact value "YES" keeps the menu sorted; a missing key or any other value
             // turns sorting off.
-            keepMenuItemsSorted = (ConfigurationManager.AppSettings["g_keepMenuItemsSorted"] == "YES") ? true : false;
+            keepMenuItemsSorted = ConfigurationManager.AppSettings["g_keepMenuItemsSorted"] == "YES";
 
             Attach_ComboBoxGroupTypes_ToEventMenuDGV();
             Attach_ComboBoxItemNames_ToEventMenuDGV();
@@ -1661,23 +1661,22 @@ namespace Catering
         /// Offers only items not yet in the menu, plus the current cell's item at the end so it can
         /// stay selected. The index text only gives each entry a distinct value.
         /// </summary>
-        private void FillItemsIn_comboBoxItemNames(ComboBox comboBoxGroupTypes, string currentItem)
+        private void FillItemsIn_comboBoxItemNames(ComboBox comboBoxItemNames, string currentItem)
         {
             comboBoxItemNames.Items.Clear();
 
             UInt64 index = 0;
             foreach (CateringDataSet.ItemsRow row in catering.items.Rows)
             {
-                var item = row;
-                bool newItem = menuItemInfoList.FindIndex(miInfo => miInfo.menuItemName == item.ItemName) == -1;
+                bool newItem = menuItemInfoList.FindIndex(miInfo => miInfo.menuItemName == row.ItemName) == -1;
                 if (newItem == true)
                 {
-                    ComboBoxItem index_comboBoxItemNames = new ComboBoxItem(row.ItemName, (index++).ToString(), Color.Black);
-                    comboBoxItemNames.Items.Add(index_comboBoxItemNames);
+                    ComboBoxItem newItemEntry = new ComboBoxItem(row.ItemName, (index++).ToString(), Color.Black);
+                    comboBoxItemNames.Items.Add(newItemEntry);
                 }
             }
-            ComboBoxItem comboBoxItemNames_currentItem = new ComboBoxItem(currentItem, (index++).ToString(), Color.Black);
-            comboBoxItemNames.Items.Add(comboBoxItemNames_currentItem);
+            ComboBoxItem currentItemEntry = new ComboBoxItem(currentItem, (index++).ToString(), Color.Black);
+            comboBoxItemNames.Items.Add(currentItemEntry);
         }
 
         /// <summary>
@@ -1737,9 +1736,7 @@ namespace Catering
                 catering.items.Select("ItemName='" + EscapeFilterValue(itemName) + "'");
 
             CateringDataSet.UnitsRow unitRow = catering.units.FindByUnitID(itemRows[0].UnitID);
-            string unitName = unitRow.UnitName;
-            
-            return unitName;
+            return unitRow.UnitName;
         }
 
         private void ManageDisplayedInformation(bool forCatalog)
@@ -1783,7 +1780,7 @@ namespace Catering
         /// <summary>
         /// The first entry is the "all" choice, selected by default; each type is added once.
         /// </summary>
-        private void InitializeItemTypesListView()
+        private void InitializeItemTypesComboBox()
         {
             comboBoxItemTypes.Items.Clear();
             if (radioButtonItemTypes.Checked)
@@ -1872,10 +1869,10 @@ namespace Catering
             string itemName = itemTable[0].ItemName;
 
             EventMenuItemInfo menuItemInfo = new EventMenuItemInfo(guests, menuItem);
-            var itemToFind = eventMenuItemInfoList.FindIndex(miInfo => miInfo.menuItemName == itemName);
-            if (itemToFind != -1)
+            var existingIndex = eventMenuItemInfoList.FindIndex(miInfo => miInfo.menuItemName == itemName);
+            if (existingIndex != -1)
             {
-                eventMenuItemInfoList.RemoveAt(itemToFind);
+                eventMenuItemInfoList.RemoveAt(existingIndex);
             }
             eventMenuItemInfoList.Add(menuItemInfo);
         }
@@ -1889,10 +1886,10 @@ namespace Catering
             long guests = GetEventGuests();
             EventMenuItemInfo menuItemInfo = new EventMenuItemInfo(itemID, subMenuType, quantity, flags, guests);
             var item = catering.items.FindByItemID(itemID);
-            var itemToFind = eventMenuItemInfoList.FindIndex(miInfo => miInfo.menuItemName == item.ItemName);
-            if (itemToFind != -1)
+            var existingIndex = eventMenuItemInfoList.FindIndex(miInfo => miInfo.menuItemName == item.ItemName);
+            if (existingIndex != -1)
             {
-                eventMenuItemInfoList.RemoveAt(itemToFind);
+                eventMenuItemInfoList.RemoveAt(existingIndex);
             }
             eventMenuItemInfoList.Add(menuItemInfo);
         }
@@ -1904,9 +1901,7 @@ namespace Catering
         private void UpdateDisplayedMenuCost()
         {
             double menuCost = GetMenuCost(-1);
-            long guests = 0;
-
-            guests = GetEventGuests();
+            long guests = GetEventGuests();
 
             labelMenuCost.Text = string.Format("{0:0.00}", menuCost);
             
@@ -1955,12 +1950,12 @@ namespace Catering
         }
 
         /// <summary>
-        /// Cost of the whole menu. Ready-made or service items use their market rate in one of
-        /// these ways:
+        /// Cost of the whole menu. Ready-made or service items use their market rate as it is, per
+        /// plate or per unit of quantity; other items cost their quantity at the item's rate.
         /// </summary>
         private double GetMenuCost(long menuID)
         {
-            double dblTotal = 0.0;
+            double menuCost = 0.0;
             double rowTotal = 0.0;
             foreach (EventMenuItemInfo menuItemInfo in menuItemInfoList)
             {
@@ -1988,10 +1983,10 @@ namespace Catering
                     double quantity = menuItemInfo.specifiedQuantity;
                     rowTotal = quantity * GetItemRate(menuItemInfo.menuItemName);
                 }
-                dblTotal += rowTotal;
+                menuCost += rowTotal;
             }
 
-            return dblTotal;
+            return menuCost;
         }
 
         /// <summary>
@@ -2041,9 +2036,9 @@ namespace Catering
             // selection shrinks as rows go. The rows are bound to menuItemInfoList through the
             // BindingSource set in RefreshEventMenuView; the item is removed through it, as Mono
             // takes a removed grid row out of the grid only.
-            long numOfSelectedrows = dataGridViewEventMenu.SelectedRows.Count;
+            long numOfSelectedRows = dataGridViewEventMenu.SelectedRows.Count;
             long numOfDeletedRows = 0;
-            while (numOfDeletedRows < numOfSelectedrows)
+            while (numOfDeletedRows < numOfSelectedRows)
             {
                 ((BindingSource)dataGridViewEventMenu.DataSource).Remove(dataGridViewEventMenu.SelectedRows[0].DataBoundItem);
                 ++numOfDeletedRows;
@@ -2054,10 +2049,10 @@ namespace Catering
 
         private void RefreshEventMenuView(List<EventMenuItemInfo> menu)
         {
-            System.Windows.Forms.BindingSource bindingSouce = new System.Windows.Forms.BindingSource();
+            System.Windows.Forms.BindingSource bindingSource = new System.Windows.Forms.BindingSource();
 
-            bindingSouce.DataSource = menu;
-            dataGridViewEventMenu.DataSource = bindingSouce;
+            bindingSource.DataSource = menu;
+            dataGridViewEventMenu.DataSource = bindingSource;
             ManageEventMenuColumns();
             dataGridViewEventMenu.ClearSelection();
             HighlightItemsBasedOnProperties();
@@ -2341,11 +2336,11 @@ namespace Catering
                 FillItemsIn_comboBoxItemNames(comboBoxItemNames, dataGridViewEventMenu.CurrentCell.Value.ToString());
 
                 comboBoxItemNames.Location = dataGridViewEventMenu.GetCellDisplayRectangle(e.ColumnIndex, e.RowIndex, true).Location;
-                string SelectedValue = dataGridViewEventMenu.CurrentCell.Value.ToString();
-                comboBoxItemNames.SelectedValue = SelectedValue;
-                comboBoxItemNames.SelectedIndex = comboBoxItemNames.FindString(SelectedValue);
+                string selectedItemName = dataGridViewEventMenu.CurrentCell.Value.ToString();
+                comboBoxItemNames.SelectedValue = selectedItemName;
+                comboBoxItemNames.SelectedIndex = comboBoxItemNames.FindString(selectedItemName);
                 comboBoxItemNames.Size = dataGridViewEventMenu.CurrentCell.Size;
-                HighlightItemsFromSameBase(comboBoxItemNames, SelectedValue);
+                HighlightItemsFromSameBase(comboBoxItemNames, selectedItemName);
                 comboBoxItemNames.Show();
             }
             else if (dataGridViewEventMenu.CurrentCell.ColumnIndex ==
@@ -2531,12 +2526,12 @@ namespace Catering
         private long cataloguedRatePerPlate;
         private string lastCatalogFile;
 
-        private MenuCatalogs.MenuCatalogDetail GetMenuCatalogDetails(string catalogFile)
+        private MenuCatalogs.MenuCatalogDetail GetMenuCatalogDetails(string catalogName)
         {
-            string catalogName = MenuCatalogs.GetMenuFileName(catalogFile);
+            string catalogFile = MenuCatalogs.GetMenuFileName(catalogName);
             
             XmlSerializer s = new XmlSerializer(typeof(MenuCatalogs.MenuCatalogDetail));
-            TextReader r = new StreamReader(catalogName);
+            TextReader r = new StreamReader(catalogFile);
             MenuCatalogs.MenuCatalogDetail menuCatalogDetail;
 
             XmlReaderSettings settings = new XmlReaderSettings();
@@ -2614,16 +2609,15 @@ namespace Catering
 
         long GetNumberOfGuests(long menuID)
         {
-            DataRow[] remarksRow = catering.fnEvents.Select(string.Format("MenuID= {0}", menuID));
+            DataRow[] eventRows = catering.fnEvents.Select(string.Format("MenuID= {0}", menuID));
             // Expects an event row for the menu with a numeric guest count.
-            long guests = Int64.Parse(remarksRow[0]["Guests"].ToString());
+            long guests = Int64.Parse(eventRows[0]["Guests"].ToString());
             return guests;
         }
 
         private bool PromptBeforeOverwritingMenu()
         {
-            bool prompt = true;
-            return prompt;
+            return true;
         }
 
         private void buttonImport_Click(object sender, EventArgs e)
@@ -2784,15 +2778,15 @@ namespace Catering
         /// </summary>
         private bool MenuChanged(List<EventMenuItemInfo> currMenuItemInfoList)
         {
-            List<EventMenuItemInfo> orignalMenu = new List<EventMenuItemInfo>();
-            FillEventMenuItemsList(menuID, orignalMenu);
+            List<EventMenuItemInfo> originalMenu = new List<EventMenuItemInfo>();
+            FillEventMenuItemsList(menuID, originalMenu);
             if (keepMenuItemsSorted)
             {
                 currMenuItemInfoList.Sort(OnMenuItemComparison);
-                orignalMenu.Sort(OnMenuItemComparison);
+                originalMenu.Sort(OnMenuItemComparison);
                 
             }
-            if (currMenuItemInfoList.Count != orignalMenu.Count)
+            if (currMenuItemInfoList.Count != originalMenu.Count)
             {
                 return true;
             }
@@ -2800,7 +2794,7 @@ namespace Catering
             {
                 for (int i = 0; i < currMenuItemInfoList.Count; ++i)
                 {
-                    if (currMenuItemInfoList[i] != orignalMenu[i])
+                    if (currMenuItemInfoList[i] != originalMenu[i])
                     {
                         return true;
                     }
@@ -2821,18 +2815,18 @@ namespace Catering
             }
 
             MenuCatalogs.MenuCatalogDetail menuCatalogInfo = GetMenuCatalogDetails(lastCatalogFile);
-            List<EventMenuItemInfo> orignalMenuInfoList = menuCatalogInfo.eventMenuItemInfoList;
+            List<EventMenuItemInfo> originalMenuInfoList = menuCatalogInfo.eventMenuItemInfoList;
             if (keepMenuItemsSorted)
             {
-                orignalMenuInfoList.Sort(OnMenuItemComparison);
+                originalMenuInfoList.Sort(OnMenuItemComparison);
             }
-            UpdateQuantityAndRate(orignalMenuInfoList, menuCatalogInfo.totalGuests);
+            UpdateQuantityAndRate(originalMenuInfoList, menuCatalogInfo.totalGuests);
             if (keepMenuItemsSorted)
             {
                 currMenuItemInfoList.Sort(OnMenuItemComparison);
             }
 
-            if (currMenuItemInfoList.Count != orignalMenuInfoList.Count)
+            if (currMenuItemInfoList.Count != originalMenuInfoList.Count)
             {
                 return true;
             }
@@ -2841,7 +2835,7 @@ namespace Catering
             {
                 for (int i = 0; i < currMenuItemInfoList.Count; ++i)
                 {
-                    if (currMenuItemInfoList[i] != orignalMenuInfoList[i])
+                    if (currMenuItemInfoList[i] != originalMenuInfoList[i])
                     {
                         return true;
                     }
@@ -2877,8 +2871,8 @@ namespace Catering
         private void buttonCopyMenu_Click(object sender, EventArgs e)
         {
             long eventID;
-            long orderID;
-            catering.GetEventIDAndOrderID(menuID, out eventID, out orderID);
+            long orderFileID;
+            catering.GetEventIDAndOrderID(menuID, out eventID, out orderFileID);
             catering.copiedEventID = eventID;
             buttonPasteMenu.Enabled = true;
             catering.Inform("Menu Copied.", "Information");
@@ -2886,18 +2880,18 @@ namespace Catering
 
         private void buttonPasteMenu_Click(object sender, EventArgs e)
         {
-            CateringDataSet.FunctionEventsRow event1;
+            CateringDataSet.FunctionEventsRow copiedEvent;
             long eventID;
             long orderFileID;
             catering.GetEventIDAndOrderID(menuID, out eventID, out orderFileID);
             
             // If the copied event no longer exists, nothing is pasted. Otherwise the whole current
             // menu is replaced.
-            event1 = catering.fnEvents.FindByFunEventsID(catering.copiedEventID);
-            if (event1 != null)
+            copiedEvent = catering.fnEvents.FindByFunEventsID(catering.copiedEventID);
+            if (copiedEvent != null)
             {
                 menuItemInfoList.Clear();
-                FillEventMenuItemsList(event1.MenuID, menuItemInfoList);
+                FillEventMenuItemsList(copiedEvent.MenuID, menuItemInfoList);
                 RefreshEventMenuView(menuItemInfoList);
                 catering.Inform("Done.", "Information");
             }
@@ -2929,7 +2923,7 @@ namespace Catering
 
         private void radioButtonItemBaseTypes_CheckedChanged(object sender, EventArgs e)
         {
-            InitializeItemTypesListView();
+            InitializeItemTypesComboBox();
             clearItemSearchBar();
         }
 

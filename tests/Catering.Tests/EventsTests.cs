@@ -279,7 +279,7 @@ namespace Catering.Tests
             }
             EventMenu menu = new EventMenu(true, -1, -1);
 
-            Call(menu, "InitializeItemTypesListView");
+            Call(menu, "InitializeItemTypesComboBox");
 
             Assert.Contains(prefix, Get<ComboBox>(menu, "comboBoxItemTypes").Items.Cast<object>());
         }
