@@ -36,7 +36,7 @@ namespace Catering
                 // failure overwrites the previous message.
                 using (System.IO.StreamWriter sw = new System.IO.StreamWriter("error.txt"))
                 {
-                    sw.Write(ex.Message.ToString());
+                    sw.Write(ex.Message);
                 }
             }
         }
